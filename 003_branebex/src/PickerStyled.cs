@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace branebex
+{
+    /// <summary>
+    /// Subclass with no behaviour, kept as its own type for styling.
+    /// </summary>
+    public class PickerStyled : Picker
+    {
+		public PickerStyled()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace branebex
+{
+	/// <summary>
+	/// Platform hook for the home indicator on the reports page.
+	/// </summary>
+	public interface ReportsPageDataSource
+	{
+		void setHomeIndicator();
+	}
+}

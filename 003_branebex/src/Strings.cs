@@ -1,0 +1,13 @@
+namespace branebex
+{
+	public static class Strings
+	{
+		/// <summary>
+		/// Needs an IStrings implementation registered with DependencyService.
+		/// </summary>
+		public static string Get(string key)
+		{
+			return Xamarin.Forms.DependencyService.Get<IStrings>().GetLocalizedString(key);
+		}
+	}
+}
