@@ -20,6 +20,13 @@ namespace branebex
 		}
 	}
 
+	public class RoundedBoxView : BoxView
+	{
+		public RoundedBoxView () : base ()
+		{
+		}
+	}
+
 	public class BorderedLabel : Label
 	{
 		public BorderedLabel () : base ()

@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using Xamarin.Forms;
 using branebex.API;
 using branebex.UI;
+using Color = Xamarin.Forms.Color;
 
 namespace branebex
 {

@@ -54,4 +54,18 @@ namespace branebex
 			return this.Datasource != null && this.Datasource.hasSignature ();
 		}
 	}
+
+	public interface SignatureViewDatasource
+	{
+		void clearSignature();
+		bool hasSignature();
+	}
+
+	/// <summary>
+	/// Raised by the platform view whenever the drawn signature changes.
+	/// </summary>
+	public interface SignatureViewDelegate
+	{
+		void onPointsChanged();
+	}
 }

@@ -2,7 +2,6 @@ using System;
 
 using Xamarin.Forms;
 
-using branebex.Resources;
 
 using branebex.UI.ContentViews;
 

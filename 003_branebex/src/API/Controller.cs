@@ -90,7 +90,7 @@ namespace branebex.API
             Boolean isTimeOut = false;
             try
             {
-                Uri webServiceUri = new Uri($"https://storefront.example/api/tap/{resource}{(query != null && query.Length > 0 ? "?" + query : "")}");
+                Uri webServiceUri = new Uri($"{Config.kAPIRoot}{resource}{(query != null && query.Length > 0 ? "?" + query : "")}");
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(webServiceUri);
                 request.Method = method;
 
@@ -128,7 +128,7 @@ namespace branebex.API
                 // response is awaited.
                 var token = _cts.Token;
                 Task<HttpWebResponse> responseTask = RememberTask(request.GetResponseAsync(token));
-                HttpWebResponse response = await responseTask;
+                HttpWebResponse response = await responseTask.TimeoutAfterAsync(TimeSpan.FromMilliseconds(Config.kNetworkTimeout));
 
                 // A cancel that lands after the response has already arrived would otherwise be
                 // reported as a success, so it is turned into the same empty result as any other

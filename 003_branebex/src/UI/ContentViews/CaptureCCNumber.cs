@@ -5,6 +5,8 @@ using System.Threading.Tasks;
 
 namespace branebex.UI.ContentViews
 {
+	using Color = Xamarin.Forms.Color;
+
 	/// <summary>
 	/// This is one voice-capture step for a single card field. capturingStack is shown while
 	/// listening and capturedStack once the result is shown. Only one of the two is visible at a
@@ -23,10 +25,10 @@ namespace branebex.UI.ContentViews
 
 		private CancellationTokenSource _ProcessingDelayCancellationTokenSource;
 
-		private Color _BorderColor = Color.AppGrayBackground.ToFormsColor();
-		private Color _BlueTextColor = Color.AppBlue.ToFormsColor();
-		private Color _TextColor = Color.AppGray.ToFormsColor();
-		private Color _BlueBorderColor = Color.AppBlue.ToFormsColor();
+		private Color _BorderColor = UI.Color.AppGrayBackground.ToFormsColor();
+		private Color _BlueTextColor = UI.Color.AppBlue.ToFormsColor();
+		private Color _TextColor = UI.Color.AppGray.ToFormsColor();
+		private Color _BlueBorderColor = UI.Color.AppBlue.ToFormsColor();
 
 
 		ButtonFinishRecording finishRecordingButton;
@@ -311,7 +313,7 @@ namespace branebex.UI.ContentViews
 				RowSpacing = 0,
 				ColumnSpacing = 0,
 				WidthRequest = 300,
-				BackgroundColor = Color.AppGrayBorder.ToFormsColor(),
+				BackgroundColor = UI.Color.AppGrayBorder.ToFormsColor(),
 				RowDefinitions =
 				{
 					new RowDefinition { Height = new GridLength(1, GridUnitType.Star) }
@@ -325,7 +327,7 @@ namespace branebex.UI.ContentViews
 			tryAgainGrid.Children.Add(new StackLayout
 			{
 				Orientation = StackOrientation.Vertical,
-				BackgroundColor = Color.AppGrayBackground.ToFormsColor(),
+				BackgroundColor = UI.Color.AppGrayBackground.ToFormsColor(),
 				Padding = new Thickness(0),
 				Spacing = 0,
 				HeightRequest = 90,
@@ -430,7 +432,7 @@ namespace branebex.UI.ContentViews
 
 			processingIndicator = new ActivityIndicator
 			{
-				Color = Color.DarkBlue.ToFormsColor(),
+				Color = UI.Color.DarkBlue.ToFormsColor(),
 				IsEnabled = true,
 				VerticalOptions = LayoutOptions.EndAndExpand,
 				HorizontalOptions = LayoutOptions.Center,
