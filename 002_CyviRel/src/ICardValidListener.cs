@@ -2,11 +2,17 @@ using System;
 using Android.Runtime;
 
 namespace CyviRel {
+	/// <summary>
+	/// Java calls arrive through ICardValidListenerInvoker, which must exist under that exact name.
+	/// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.cyvirel']/interface[@name='CardValidListener']"
 	[Register ("com/cyvirel/CardValidListener", "", "CyviRel.ICardValidListenerInvoker")]
-	public partial interface ICardValidListener : IJavaObject {
+	public partial interface ICardValidListener : IJavaObject, IDisposable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.cyvirel']/interface[@name='CardValidListener']/method[@name='cardIsValid' and count(parameter)=0]"
+		/// <summary>
+		/// Invoked from Java with no arguments.
+		/// </summary>
 		[Register ("cardIsValid", "()V", "GetCardIsValidHandler:CyviRel.ICardValidListenerInvoker, cyvirelAndroid, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null")]
 		void CardIsValid ();
 

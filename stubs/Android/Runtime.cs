@@ -105,9 +105,12 @@ namespace Android.Runtime
 	}
 
 	/// Base of the replacements: the Java-side object behind a handle.
-	internal abstract class JavaPeer
+	internal abstract class JavaPeer : IJavaObject
 	{
 		internal IntPtr Self;
+
+		public IntPtr Handle => Self;
+		public void Dispose () { }
 
 		/// Calls a method on another Java object, as the Java code would (a managed peer is reached through its [Register] connector).
 		protected static object Call (IntPtr target, string name, string signature, params JValue[] args)
@@ -261,6 +264,16 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle (IJavaObject value) { return value == null ? IntPtr.Zero : value.Handle; }
 
 		public static IntPtr NewArray<T> (T[] array) { return array == null ? IntPtr.Zero : NewRef (array.Clone ()); }
+
+		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
+		{
+			var src = (Array) JavaOf (array_ptr);
+			if (src == null)
+				return null;
+			var a = Array.CreateInstance (element_type, src.Length);
+			Array.Copy (src, a, src.Length);
+			return a;
+		}
 
 		public static T[] GetArray<T> (IntPtr array_ptr) { return (JavaOf (array_ptr) as T[])?.Clone () as T[]; }
 
@@ -484,6 +497,7 @@ namespace Android.Runtime
 		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<float> (Invoke (jobject, jmethod, parms)); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod, Args (jmethod, parms)); }
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return HandleOf (Invoke (jobject, jmethod, parms)); }
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<bool> (Invoke (jobject, jmethod, parms)); }
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<int> (Invoke (jobject, jmethod, parms)); }

@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Com.Melvolin.Voicerecognizer {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.melvolin.voicerecognizer']/interface[@name='IVoiceRecognitionDelegate']"
 	[Register ("com/melvolin/voicerecognizer/IVoiceRecognitionDelegate", "", "Com.Melvolin.Voicerecognizer.IVoiceRecognitionDelegateInvoker")]
-	public partial interface IVoiceRecognitionDelegate : IJavaObject {
+	public partial interface IVoiceRecognitionDelegate : IJavaObject, IDisposable {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.melvolin.voicerecognizer']/interface[@name='IVoiceRecognitionDelegate']/method[@name='AudioInputDidBecomeAvailable' and count(parameter)=0]"
 		[Register ("AudioInputDidBecomeAvailable", "()V", "GetAudioInputDidBecomeAvailableHandler:Com.Melvolin.Voicerecognizer.IVoiceRecognitionDelegateInvoker, bindingprojectjar")]
