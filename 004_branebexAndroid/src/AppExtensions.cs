@@ -15,6 +15,7 @@ using CyviRel;
 using Card.IO;
 using Android.Content.PM;
 
+[assembly: Xamarin.Forms.Dependency(typeof(branebex.Android.AppExtensions))]
 namespace branebex.Android
 {
     public class AppExtensions: global::Android.App.Activity, IAppExtensions

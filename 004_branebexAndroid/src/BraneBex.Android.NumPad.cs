@@ -6,7 +6,6 @@ using branebex.Android;
 using Android.Content;
 using Android.Runtime;
 using Android.OS;
-using Android.Support.V4.App;
 using Android.Views;
 using Android.Graphics;
 using Android.Graphics.Drawables;

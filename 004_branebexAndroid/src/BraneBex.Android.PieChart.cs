@@ -8,7 +8,6 @@ using System.Linq;
 using Android.Content;
 using Android.Runtime;
 using Android.OS;
-using Android.Support.V4.App;
 using Android.Views;
 using Android.Graphics;
 using Android.Graphics.Drawables;

@@ -1,3 +1,4 @@
+using branebex;
 using branebex.Android;
 using Android.Graphics;
 using Android.Views;

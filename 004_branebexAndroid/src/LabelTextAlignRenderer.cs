@@ -5,9 +5,6 @@ using branebex.Android;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
-using Android.Support.Design.Widget;
-using Android.Support.V4.View;
-using Android.Support.V7.App;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
@@ -15,8 +12,6 @@ using Android.Runtime;
 using Android.Content;
 using Android.OS;
 using Android.Views.Animations;
-using Android.Support.V4.Content;
-using Android.Support.V4.App;
 using Java.Lang;
 
 [assembly: ExportRenderer(typeof(LabelTextAlign), typeof(LabelTextAlignRenderer))]

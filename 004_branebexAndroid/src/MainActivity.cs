@@ -22,7 +22,7 @@ namespace branebex.Android
 	/// Handling orientation and screen-size changes here keeps the activity from being recreated on
 	/// rotation.
 	/// </summary>
-	[Activity (Label = "Contoso Pay", ConfigurationChanges=(ConfigChanges.Orientation | ConfigChanges.ScreenSize))]
+	[Activity (Label = "Contoso Pay", MainLauncher = true, ConfigurationChanges=(ConfigChanges.Orientation | ConfigChanges.ScreenSize))]
     public class MainActivity : AndroidActivity
 	{
         /// <summary>
@@ -50,7 +50,7 @@ namespace branebex.Android
 
 			// Strings load before the first page is built, because the pages and menu titles look
 			// them up.
-			branebex.Strings.LoadStringsFromStream(this.Assets.Open("strings.xml"));
+			branebex.Android.Strings.LoadStringsFromStream(this.Assets.Open("strings.xml"));
 
 			SetPage (new NavigationPage(BraneBexApp.GetMainPage ()));
 

@@ -2,6 +2,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using branebex;
 using branebex.Android;
+using branebex.Extensions;
 
 using System;
 

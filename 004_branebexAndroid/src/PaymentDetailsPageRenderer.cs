@@ -1,5 +1,6 @@
 using Android.Widget;
 using Android.App;
+using branebex;
 using branebex.Android;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;

@@ -1,6 +1,7 @@
 using Android.Content;
 using Android.App;
 using Android.Widget;
+using branebex;
 using branebex.Android;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;

@@ -1,6 +1,7 @@
 using System;
 using Android.Content;
 using Android.App;
+using branebex;
 using branebex.Android;
 
 using Xamarin.Forms.Platform.Android;

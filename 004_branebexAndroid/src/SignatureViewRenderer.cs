@@ -1,4 +1,5 @@
 using System;
+using branebex;
 using branebex.Android;
 using Android.Views;
 using Android.Graphics;

@@ -4,6 +4,7 @@ using Android.App;
 using Android.Widget;
 using Android.OS;
 using Android.Util;
+using branebex;
 using branebex.Android;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;

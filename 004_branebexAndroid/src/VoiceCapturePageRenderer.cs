@@ -2,7 +2,6 @@ using branebex;
 using branebex.Android;
 
 
-using android.vss;
 
 
 using Android.App;

@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+using branebex;
 using branebex.Android;
 using branebex.Android.Renderers;
 

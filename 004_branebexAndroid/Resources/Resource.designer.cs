@@ -1,0 +1,42 @@
+#pragma warning disable 1591
+// The resource ids of the app's Resources folder, as the Android build generates them. The ids
+// the code names by number keep those numbers: MainActivity inflates 2130903071 (customLayout)
+// and finds 2131427405 (info) in it; 2130837717 and 2130837721 are the empty and the default up
+// indicators.
+
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("branebex.Android.Resource", IsApplication = true)]
+
+namespace branebex.Android
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public partial class Resource
+	{
+		public static void UpdateIdValues()
+		{
+		}
+
+		public partial class Drawable
+		{
+			public const int ButtonBlue = 2130837593;
+			public const int ButtonBlueDisable = 2130837594;
+			public const int CircleGray = 2130837603;
+			public const int ScaleGreen = 2130837710;
+			public const int ScaleGreen1 = 2130837711;
+			public const int ScaleGreen2 = 2130837712;
+			public const int ScaleGreen3 = 2130837713;
+			public const int Textfield = 2130837715;
+			public const int Icon_Android_Empty = 2130837717;
+			public const int Icon_Android16 = 2130837721;
+		}
+
+		public partial class Id
+		{
+			public const int info = 2131427405;
+		}
+
+		public partial class Layout
+		{
+			public const int customLayout = 2130903071;
+		}
+	}
+}
