@@ -42,15 +42,10 @@ namespace Android.Runtime
 		internal long J;
 		internal double D;
 		internal IntPtr L;
-		public static JValue Zero = default (JValue);
 		public JValue (bool value) : this () { J = value ? 1 : 0; }
-		public JValue (sbyte value) : this () { J = value; }
-		public JValue (char value) : this () { J = value; }
-		public JValue (short value) : this () { J = value; }
 		public JValue (int value) : this () { J = value; }
 		public JValue (long value) : this () { J = value; }
 		public JValue (float value) : this () { D = value; }
-		public JValue (double value) : this () { D = value; }
 		public JValue (IntPtr value) : this () { L = value; }
 		public JValue (IJavaObject value) : this () { L = value == null ? IntPtr.Zero : value.Handle; }
 	}
@@ -138,8 +133,6 @@ namespace Android.Runtime
 			.ToDictionary (t => t.GetCustomAttribute<JavaClassAttribute> ().Name);
 		static long next = 0x10000;
 
-		public static IntPtr Handle => IntPtr.Zero;
-
 		static IntPtr NewRef (object java, Java.Lang.Object peer = null, JClass pending = null)
 		{
 			lock (gate) {
@@ -217,8 +210,6 @@ namespace Android.Runtime
 			return cachedJniClassHandle;
 		}
 
-		public static IntPtr FindClass (Type type) { return FindClass (GetJniName (type)); }
-
 		static string ClassName (object java)
 		{
 			switch (java) {
@@ -255,7 +246,6 @@ namespace Android.Runtime
 		public static IntPtr NewGlobalRef (IntPtr jobject) { return jobject; }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static void DeleteLocalRef (IntPtr jobject) { }
-		public static void DeleteWeakGlobalRef (IntPtr jobject) { }
 
 		public static IntPtr NewString (string text) { return text == null ? IntPtr.Zero : NewRef (text); }
 
@@ -297,7 +287,6 @@ namespace Android.Runtime
 
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) { return MemberId (kls, name, signature); }
 		public static IntPtr GetStaticMethodID (IntPtr jclass, string name, string signature) { return MemberId (jclass, name, signature); }
-		public static IntPtr GetFieldID (IntPtr jclass, string name, string sig) { return MemberId (jclass, name, sig); }
 		public static IntPtr GetStaticFieldID (IntPtr jclass, string name, string sig) { return MemberId (jclass, name, sig); }
 
 		// JNI signatures: the parameter type codes and the return code.
@@ -415,11 +404,8 @@ namespace Android.Runtime
 			var callback = (Delegate) getter.Invoke (null, null);
 			var ps = callback.Method.GetParameters ();
 			var a = Convert (args, codes, ps, 2);
-			a [0] = Handle;
+			a [0] = IntPtr.Zero;
 			a [1] = self;
-			for (int i = 0; i < codes.Count; i++)
-				if (codes [i][0] == 'L' || codes [i][0] == '[')
-					a [i + 2] = args [i].L;
 			return callback.DynamicInvoke (a);
 		}
 
@@ -450,7 +436,7 @@ namespace Android.Runtime
 			for (var t = type; t != null; t = t.BaseType)
 				if (replacements.ContainsKey (GetJniName (t)))
 					return StartCreateInstance (FindClass (GetJniName (t)), IntPtr.Zero);
-			return StartCreateInstance (FindClass (type), IntPtr.Zero);
+			return StartCreateInstance (FindClass (GetJniName (type)), IntPtr.Zero);
 		}
 
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
@@ -493,14 +479,12 @@ namespace Android.Runtime
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return CallObjectMethod (jobject, jmethod, Args (jmethod, parms)); }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<bool> (Invoke (jobject, jmethod, parms)); }
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<int> (Invoke (jobject, jmethod, parms)); }
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<long> (Invoke (jobject, jmethod, parms)); }
 		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<float> (Invoke (jobject, jmethod, parms)); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod, Args (jmethod, parms)); }
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return HandleOf (Invoke (jobject, jmethod, parms)); }
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<bool> (Invoke (jobject, jmethod, parms)); }
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<int> (Invoke (jobject, jmethod, parms)); }
 		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<float> (Invoke (jobject, jmethod, parms)); }
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (IntPtr.Zero, jmethod, parms, jclass); }

@@ -342,15 +342,7 @@ namespace Android.Views.InputMethods
 
 	public class InputMethodManager : Java.Lang.Object
 	{
-		/// Whether the soft keyboard is up.
-		public static bool KeyboardShown { get; set; }
-
-		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags)
-		{
-			var shown = KeyboardShown;
-			KeyboardShown = false;
-			return shown;
-		}
+		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) { return false; }
 	}
 }
 
