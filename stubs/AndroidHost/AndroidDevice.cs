@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -32,6 +33,8 @@ namespace AndroidHost
 		/// <summary>Starts the activity marked MainLauncher = true, as Android does when the app's icon is tapped.</summary>
 		public static AndroidDevice Start()
 		{
+			// The phone's locale.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
 			var device = new AndroidDevice(new MainLoop());
 			Android.App.Application.SynchronizationContext = device.Main;
 			lock (AlertDialog.Open)
@@ -96,6 +99,8 @@ namespace AndroidHost
 		string Run(string verb, string rest)
 		{
 			var args = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (Dialogs().Length > 0 && (verb == "tap" || verb == "type" || verb == "pick"))
+				return "a dialog is open: answer it first";
 			switch (verb)
 			{
 				case "show": return null;
@@ -220,7 +225,8 @@ namespace AndroidHost
 						yield return e;
 		}
 
-		static string ButtonText(Xamarin.Forms.Button b) => !string.IsNullOrEmpty(b.Text) ? b.Text : (b.ImageSource as FileImageSource)?.File ?? "";
+		/// <summary>A button's text; for a picture button its image, else its kind.</summary>
+		static string ButtonText(Xamarin.Forms.Button b) => !string.IsNullOrEmpty(b.Text) ? b.Text : (b.ImageSource as FileImageSource)?.File ?? b.GetType().Name;
 
 		/// <summary>The first native view of type T under the renderers of these elements.</summary>
 		static T Find<T>(IEnumerable<Element> elements) where T : AView
