@@ -87,7 +87,14 @@ namespace AndroidHost
 			var verb = space < 0 ? line : line.Substring(0, space);
 			var rest = space < 0 ? "" : line.Substring(space + 1).Trim();
 			string note = null;
-			Main.Send(_ => note = Run(verb, rest), null);
+			try { Main.Send(_ => note = Run(verb, rest), null); }
+			catch (Exception e)
+			{
+				// On Android an exception out of a touch stops the app; here it is shown and kept.
+				lock (Main.Crashes)
+					Main.Crashes.Add(e);
+				note = "app error: " + e;
+			}
 			if (verb == "sign")
 				System.Threading.Thread.Sleep(400);
 			WaitIdle();
@@ -99,7 +106,7 @@ namespace AndroidHost
 		string Run(string verb, string rest)
 		{
 			var args = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			if (Dialogs().Length > 0 && (verb == "tap" || verb == "type" || verb == "pick"))
+			if (Dialogs().Length > 0 && (verb == "tap" || verb == "type" || verb == "pick" || verb == "back" || verb == "up"))
 				return "a dialog is open: answer it first";
 			switch (verb)
 			{
