@@ -39,10 +39,7 @@ namespace Android.App
 	{
 		public string Label { get; set; }
 		public bool MainLauncher { get; set; }
-		public string Icon { get; set; }
-		public string Theme { get; set; }
 		public ConfigChanges ConfigurationChanges { get; set; }
-		public ScreenOrientation ScreenOrientation { get; set; }
 	}
 
 	/// A request made through StartActivityForResult, waiting for its answer.
@@ -64,8 +61,7 @@ namespace Android.App
 
 		public ActionBar ActionBar => actionBar ?? (actionBar = new ActionBar ());
 		public ScreenOrientation RequestedOrientation { get; set; }
-		public View CurrentFocus { get; internal set; }
-		public View ContentView { get; private set; }
+		public View CurrentFocus { get; }
 		public bool IsFinishing { get; private set; }
 
 		/// What the system does to start an activity: runs its OnCreate.
@@ -78,11 +74,6 @@ namespace Android.App
 		public virtual bool OnCreateOptionsMenu (IMenu menu) { return true; }
 		public virtual void OnConfigurationChanged (Configuration newConfig) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
-
-		public virtual void SetContentView (View view)
-		{
-			ContentView = view;
-		}
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
@@ -105,24 +96,13 @@ namespace Android.App
 
 	public partial class ActionBar : Java.Lang.Object
 	{
-		public string Title { get; set; }
 		public int HomeAsUpIndicator { get; private set; }
 		public int Icon { get; private set; }
-		public bool DisplayHomeAsUpEnabled { get; private set; }
-		public bool IsShowing { get; private set; } = true;
 		public void SetHomeAsUpIndicator (int resId) { HomeAsUpIndicator = resId; }
 		public void SetIcon (int resId) { Icon = resId; }
-		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { DisplayHomeAsUpEnabled = showHomeAsUp; }
-		public void Show () { IsShowing = true; }
-		public void Hide () { IsShowing = false; }
 	}
 
-	public class Dialog : Java.Lang.Object
-	{
-		public bool IsShowing { get; protected set; }
-	}
-
-	public class AlertDialog : Dialog
+	public class AlertDialog : Java.Lang.Object
 	{
 		/// The dialogs on screen, oldest first; the device shows them and answers with Press.
 		public static List<AlertDialog> Open { get; } = new List<AlertDialog> ();
@@ -134,6 +114,7 @@ namespace Android.App
 			internal EventHandler<DialogClickEventArgs> Handler;
 		}
 
+		public bool IsShowing { get; private set; }
 		public string Title { get; private set; }
 		public string Message { get; private set; }
 		public View View { get; private set; }
@@ -182,8 +163,6 @@ namespace Android.App
 				dialog.Buttons.Add (new Button { Text = text, Which = which, Handler = handler });
 				return this;
 			}
-
-			public AlertDialog Create () { return dialog; }
 
 			public AlertDialog Show ()
 			{
@@ -236,8 +215,6 @@ namespace Android.Content
 		public Intent PutExtra (string name, bool value) { Extras.PutBoolean (name, value); return this; }
 		public Intent PutExtra (string name, IParcelable value) { Extras.PutParcelable (name, value); return this; }
 		public IParcelable GetParcelableExtra (string name) { return Extras.GetParcelable (name); }
-		public string GetStringExtra (string name) { return Extras.GetString (name); }
-		public bool GetBooleanExtra (string name, bool defaultValue) { return Extras.GetBoolean (name, defaultValue); }
 	}
 }
 
@@ -333,13 +310,10 @@ namespace Android.OS
 		public Bundle () { }
 		protected Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public bool ContainsKey (string key) { return values.ContainsKey (key); }
 		object Get (string key) { return values.TryGetValue (key, out var v) ? v : null; }
 
 		public void PutString (string key, string value) { values [key] = value; }
-		public string GetString (string key) { return Get (key) as string; }
 		public void PutBoolean (string key, bool value) { values [key] = value; }
-		public bool GetBoolean (string key, bool defaultValue) { return Get (key) is bool b ? b : defaultValue; }
 		public void PutParcelable (string key, IParcelable value) { values [key] = value; }
 		public IParcelable GetParcelable (string key) { return Get (key) as IParcelable; }
 		public void PutStringArrayList (string key, IList<string> value) { values [key] = value; }
@@ -371,7 +345,6 @@ namespace Android.Util
 		public int HeightPixels { get; set; } = 1920;
 		public float Xdpi { get; set; } = 420;
 		public float Ydpi { get; set; } = 420;
-		public float Density { get; set; } = 2.625f;
 	}
 }
 

@@ -160,8 +160,6 @@ namespace SignaturePad
 			get { lock (points) return points.ToArray (); }
 		}
 
-		public bool IsBlank => Points.Length == 0;
-
 		public void AddStroke (IEnumerable<System.Drawing.PointF> stroke)
 		{
 			lock (points)

@@ -21,7 +21,6 @@ namespace Android.Graphics
 		public static Color Black => new Color (0, 0, 0);
 		public static Color White => new Color (255, 255, 255);
 		public static Color Green => new Color (0, 255, 0);
-		public static Color Transparent => new Color (0, 0, 0, 0);
 
 		public int ToArgb () { return (A << 24) | (R << 16) | (G << 8) | B; }
 		public override string ToString () { return "#" + ((uint) ToArgb ()).ToString ("X8"); }
@@ -34,7 +33,6 @@ namespace Android.Graphics
 	{
 		Typeface (string name) { Name = name; }
 		public string Name { get; }
-		public static Typeface Default { get; } = new Typeface ("sans-serif");
 		public static Typeface CreateFromAsset (AssetManager mgr, string path) { return new Typeface (path); }
 	}
 
@@ -45,7 +43,6 @@ namespace Android.Graphics
 			Style (string name) { Name = name; }
 			public string Name { get; }
 			public static Style Fill { get; } = new Style ("FILL");
-			public static Style Stroke { get; } = new Style ("STROKE");
 		}
 
 		public Paint () { }
@@ -145,7 +142,6 @@ namespace Android.Graphics.Drawables
 	{
 		internal AnimationDrawable (List<string> frames) { Frames = frames; }
 		public List<string> Frames { get; }
-		public int NumberOfFrames => Frames.Count;
 		public bool IsRunning { get; private set; }
 		public void Start () { IsRunning = true; }
 		public void Stop () { IsRunning = false; }

@@ -19,9 +19,6 @@ namespace Android.Views
 
 	public enum TextAlignment { Inherit = 0, Gravity = 1, TextStart = 2, TextEnd = 3, Center = 4, ViewStart = 5, ViewEnd = 6 }
 
-	[Flags]
-	public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterHorizontal = 1, CenterVertical = 16, Center = 17, Start = 8388611, End = 8388613 }
-
 	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
 
 	public class MotionEvent : Java.Lang.Object
@@ -67,7 +64,6 @@ namespace Android.Views
 		{
 			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int) mode; }
 			public static int GetSize (int measureSpec) { return measureSpec & 0x3fffffff; }
-			public static MeasureSpecMode GetMode (int measureSpec) { return (MeasureSpecMode) (measureSpec & unchecked ((int) 0xc0000000)); }
 		}
 
 		IOnClickListener clickListener;
@@ -157,13 +153,6 @@ namespace Android.Views
 			return Enabled && Clickable;
 		}
 
-		public bool RequestFocus ()
-		{
-			if (Context is Activity activity)
-				activity.CurrentFocus = this;
-			return true;
-		}
-
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec) { OnMeasure (widthMeasureSpec, heightMeasureSpec); }
 
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
@@ -217,8 +206,6 @@ namespace Android.Views
 		public class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public const int FillParent = -1;
-			public const int WrapContent = -2;
 			public LayoutParams (int width, int height) { Width = width; Height = height; }
 			public int Width { get; set; }
 			public int Height { get; set; }
@@ -251,13 +238,6 @@ namespace Android.Views
 		{
 			if (children.Remove (view))
 				view.Parent = null;
-		}
-
-		public virtual void RemoveAllViews ()
-		{
-			foreach (var child in children)
-				child.Parent = null;
-			children.Clear ();
 		}
 
 		public virtual void ChildDrawableStateChanged (View child) { }
@@ -402,7 +382,6 @@ namespace Android.Widget
 		public Color TextColor { get; private set; } = Color.Black;
 		public Typeface Typeface { get; set; }
 		public PaintFlags PaintFlags { get; set; }
-		public GravityFlags Gravity { get; set; }
 		public bool HorizontallyScrolling { get; private set; }
 		public int RequestedHeight { get; private set; }
 
@@ -433,8 +412,6 @@ namespace Android.Widget
 			ScaleType (string name) { Name = name; }
 			public string Name { get; }
 			public static ScaleType FitXy { get; } = new ScaleType ("FIT_XY");
-			public static ScaleType FitCenter { get; } = new ScaleType ("FIT_CENTER");
-			public static ScaleType Center { get; } = new ScaleType ("CENTER");
 		}
 
 		public ImageView (Context context) : base (context) { }
@@ -444,7 +421,6 @@ namespace Android.Widget
 		public ScaleType ImageScaleType { get; private set; }
 
 		public void SetImageDrawable (Drawable drawable) { Drawable = drawable; }
-		public void SetImageResource (int resId) { Drawable = Resources.GetDrawable (resId); }
 		public void SetScaleType (ScaleType scaleType) { ImageScaleType = scaleType; }
 	}
 
@@ -467,15 +443,11 @@ namespace Android.Widget
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
-	public enum Orientation { Horizontal = 0, Vertical = 1 }
-
 	public class LinearLayout : ViewGroup
 	{
 		public LinearLayout (Context context) : base (context) { }
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public Orientation Orientation { get; set; }
 	}
 
 	public class Toast : Java.Lang.Object

@@ -1,3 +1,4 @@
+using System.Threading;
 using Android.Speech;
 using CyviRel;
 using Com.Melvolin.Voicerecognizer;
@@ -58,12 +59,19 @@ public class BindingTests
 		var heard = new Recognized();
 		recognizer.Delegate = heard;
 
-		recognizer.StartListening();
-		SpeechRecognizer.Hear("4111");
-		SpeechRecognizer.Hear("1111");
-		recognizer.StopListening();
-		SpeechRecognizer.Hear("9999");
-		recognizer.Destroy();
+		// Results arrive on the app's main thread; this test plays that thread.
+		var previous = SynchronizationContext.Current;
+		SynchronizationContext.SetSynchronizationContext(Android.App.Application.SynchronizationContext);
+		try {
+			recognizer.StartListening();
+			SpeechRecognizer.Hear("4111");
+			SpeechRecognizer.Hear("1111");
+			recognizer.StopListening();
+			SpeechRecognizer.Hear("9999");
+			recognizer.Destroy();
+		} finally {
+			SynchronizationContext.SetSynchronizationContext(previous);
+		}
 
 		Assert.Equal("41111111", heard.Heard);
 	}
