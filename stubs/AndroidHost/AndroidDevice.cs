@@ -17,7 +17,7 @@ using AView = Android.Views.View;
 
 namespace AndroidHost
 {
-	public sealed class AndroidDevice
+	public sealed class AndroidDevice : IDisposable
 	{
 		int _urisShown;
 
@@ -64,6 +64,14 @@ namespace AndroidHost
 					return type;
 			}
 			throw new InvalidOperationException("No activity is marked MainLauncher = true");
+		}
+
+		/// <summary>Switches the phone off: its main thread ends and is no longer the app's.</summary>
+		public void Dispose()
+		{
+			if (Android.App.Application.SynchronizationContext == Main)
+				Android.App.Application.SynchronizationContext = null;
+			Main.Stop();
 		}
 
 		public void WaitIdle() => Main.WaitIdle(() => Dialogs().Length > 0, Patience);

@@ -23,7 +23,12 @@ namespace AndroidHost
 			_thread.Start();
 		}
 
-		public override void Post(SendOrPostCallback d, object state) => _queue.Add((d, state));
+		public override void Post(SendOrPostCallback d, object state)
+		{
+			// After Stop what is posted is dropped, as on a phone that is off.
+			try { _queue.Add((d, state)); }
+			catch (InvalidOperationException) { }
+		}
 
 		public override void Send(SendOrPostCallback d, object state)
 		{
@@ -32,6 +37,8 @@ namespace AndroidHost
 				d(state);
 				return;
 			}
+			if (_queue.IsAddingCompleted)
+				throw new ObjectDisposedException("the main thread has ended");
 			Exception error = null;
 			using (var done = new ManualResetEventSlim())
 			{
@@ -47,6 +54,9 @@ namespace AndroidHost
 		}
 
 		public override SynchronizationContext CreateCopy() => this;
+
+		/// <summary>The thread ends once what is queued has run.</summary>
+		public void Stop() => _queue.CompleteAdding();
 
 		// async void handlers (the app's event handlers) count as work until they finish.
 		public override void OperationStarted() => Interlocked.Increment(ref _operations);

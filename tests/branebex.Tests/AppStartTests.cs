@@ -12,7 +12,7 @@ namespace branebex.Tests
 		[Fact]
 		public void LauncherShowsStartPageAndSignInOpensSignIn()
 		{
-			var device = AndroidDevice.Start();
+			using var device = AndroidDevice.Start();
 
 			Assert.IsType<StartUpPage>(device.Page);
 			Assert.Contains("button [Sign In]", device.Do("show"));
