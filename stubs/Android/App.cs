@@ -19,7 +19,7 @@ namespace Android.App
 {
 	public class Application : Context
 	{
-		/// The app's main thread; the device program sets it. RunOnUiThread and device callbacks post here.
+		// The app's main thread; the device program sets it. RunOnUiThread and device callbacks post here.
 		public static SynchronizationContext SynchronizationContext { get; set; }
 
 		internal static void RunOnMain (Action action)
@@ -42,7 +42,6 @@ namespace Android.App
 		public ConfigChanges ConfigurationChanges { get; set; }
 	}
 
-	/// A request made through StartActivityForResult, waiting for its answer.
 	public sealed class ActivityRequest
 	{
 		public Intent Intent { get; internal set; }
@@ -56,7 +55,7 @@ namespace Android.App
 		public Activity () { }
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		/// Started activities waiting for a result; the device answers them with AnswerRequest.
+		// Started activities waiting for a result; the device answers them with AnswerRequest.
 		public List<ActivityRequest> PendingRequests { get; } = new List<ActivityRequest> ();
 
 		public ActionBar ActionBar => actionBar ?? (actionBar = new ActionBar ());
@@ -64,7 +63,7 @@ namespace Android.App
 		public View CurrentFocus { get; }
 		public bool IsFinishing { get; private set; }
 
-		/// What the system does to start an activity: runs its OnCreate.
+		// What the system does to start an activity: runs its OnCreate.
 		public void PerformCreate (Bundle savedInstanceState) { OnCreate (savedInstanceState); }
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
@@ -80,7 +79,7 @@ namespace Android.App
 			PendingRequests.Add (new ActivityRequest { Intent = intent, RequestCode = requestCode });
 		}
 
-		/// The started activity finishes: the latest pending request gets its result through OnActivityResult.
+		// The started activity finishes: the latest pending request gets its result through OnActivityResult.
 		public bool AnswerRequest (Result resultCode, Intent data)
 		{
 			if (PendingRequests.Count == 0)
@@ -104,7 +103,7 @@ namespace Android.App
 
 	public class AlertDialog : Java.Lang.Object
 	{
-		/// The dialogs on screen, oldest first; the device shows them and answers with Press.
+		// The dialogs on screen, oldest first; the device shows them and answers with Press.
 		public static List<AlertDialog> Open { get; } = new List<AlertDialog> ();
 
 		public sealed class Button
@@ -134,7 +133,7 @@ namespace Android.App
 				Open.Remove (this);
 		}
 
-		/// A tap on the button with this text: the dialog closes and the button's handler runs.
+		// A tap on the button with this text: the dialog closes and the button's handler runs.
 		public bool Press (string text)
 		{
 			var button = Buttons.FirstOrDefault (b => b.Text == text);
@@ -206,7 +205,6 @@ namespace Android.Content
 		public Intent (Context packageContext, Type type) { Component = type; }
 		public Intent (string action) { Action = action; }
 
-		/// The activity type the intent starts.
 		public Type Component { get; }
 		public string Action { get; }
 		public Bundle Extras { get; } = new Bundle ();
@@ -232,7 +230,6 @@ namespace Android.Content.Res
 
 	public class AssetManager : Java.Lang.Object
 	{
-		/// Opens the app's asset of this name (the Assets folder beside the program).
 		public Stream Open (string fileName)
 		{
 			return File.OpenRead (Path.Combine (AppContext.BaseDirectory, "Assets", fileName));
@@ -251,7 +248,7 @@ namespace Android.Content.Res
 			return new Drawable { Name = Path.GetFileNameWithoutExtension (file) };
 		}
 
-		/// The app's resource designer (the class its [assembly: ResourceDesigner(IsApplication = true)] names).
+		// The app's resource designer (the class its [assembly: ResourceDesigner(IsApplication = true)] names).
 		internal static Type Designer ()
 		{
 			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ())
@@ -261,7 +258,6 @@ namespace Android.Content.Res
 			throw new Resources.NotFoundException ("No application resource designer is loaded");
 		}
 
-		/// The name the designer's nested class (Layout, Id, Drawable) gives a resource id.
 		internal static string NameOf (string kind, int id)
 		{
 			var nested = Designer ().GetNestedType (kind) ?? throw new NotFoundException ("No " + kind + " resources");
@@ -338,7 +334,7 @@ namespace Android.Util
 {
 	public interface IAttributeSet : IJavaObject { }
 
-	/// A fixed phone screen: 1080 x 1920 pixels at 420 dpi.
+	// A fixed phone screen: 1080 x 1920 pixels at 420 dpi.
 	public class DisplayMetrics : Java.Lang.Object
 	{
 		public int WidthPixels { get; set; } = 1080;

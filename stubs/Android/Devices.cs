@@ -33,7 +33,7 @@ namespace Android.Speech
 		public const string ActionRecognizeSpeech = "android.speech.action.RECOGNIZE_SPEECH";
 	}
 
-	/// The microphone: recognizers that are listening get what the device hears.
+	// The microphone: recognizers that are listening get what the device hears.
 	public class SpeechRecognizer : Java.Lang.Object
 	{
 		public const string ResultsRecognition = "results_recognition";
@@ -72,8 +72,8 @@ namespace Android.Speech
 				recognizers.Remove (this);
 		}
 
-		/// What the microphone hears: each listening recognizer stops and hands WORDS to its listener's OnResults
-		/// (on the app's main thread). False when nothing was listening.
+		// What the microphone hears: each listening recognizer stops and hands WORDS to its listener's OnResults
+		// (on the app's main thread). False when nothing was listening.
 		public static bool Hear (string words)
 		{
 			SpeechRecognizer[] listening;
@@ -97,7 +97,7 @@ namespace Android.Speech
 
 namespace Card.IO
 {
-	/// The camera's card scanner; the device answers its request with a CreditCard in the "io.card.payment.scanResult" extra.
+	// The camera's card scanner; the device answers its request with a CreditCard in the "io.card.payment.scanResult" extra.
 	public class CardIOActivity : Activity
 	{
 		public const string ExtraScanResult = "io.card.payment.scanResult";
@@ -118,7 +118,6 @@ namespace Card.IO
 		public int ExpiryYear { get; }
 		public string Cvv { get; }
 
-		/// Every digit but the last four shown as a bullet, in groups of four.
 		public string RedactedCardNumber {
 			get {
 				var n = CardNumber ?? "";
@@ -131,7 +130,7 @@ namespace Card.IO
 
 namespace SignaturePad
 {
-	/// The signature pad: strokes come from the touch screen (the device calls AddStroke).
+	// The signature pad: strokes come from the touch screen (the device calls AddStroke).
 	public class SignaturePadView : RelativeLayout
 	{
 		readonly List<System.Drawing.PointF> points = new List<System.Drawing.PointF> ();

@@ -57,7 +57,7 @@ namespace Android.Graphics
 		public void SetStyle (Style style) { PaintStyle = style; }
 		public Typeface SetTypeface (Typeface typeface) { Typeface = typeface; return typeface; }
 
-		/// Text bounds from a plain metric: each character half the text size wide, the text size tall.
+		// Text bounds from a plain metric: each character half the text size wide, the text size tall.
 		public void GetTextBounds (string text, int start, int end, Rect bounds)
 		{
 			bounds.Set (0, -(int) TextSize, (int) Math.Round ((end - start) * TextSize / 2), 0);
@@ -92,7 +92,7 @@ namespace Android.Graphics
 
 	public static class BitmapFactory
 	{
-		/// Decodes a drawable resource's size (PNG header); null when the file is no PNG, as Android answers.
+		// Decodes a drawable resource's size (PNG header); null when the file is no PNG, as Android answers.
 		public static Bitmap DecodeResource (Resources res, int id)
 		{
 			var file = Resources.ResourceFile ("drawable", "Drawable", id);
@@ -105,7 +105,7 @@ namespace Android.Graphics
 		}
 	}
 
-	/// One drawing call on a Canvas: its name and arguments (paint colour for arcs, the text for texts).
+	// One drawing call on a Canvas: its name and arguments (paint colour for arcs, the text for texts).
 	public sealed class DrawOp
 	{
 		public string Name { get; internal set; }
@@ -114,7 +114,7 @@ namespace Android.Graphics
 		public override string ToString () { return Name + "(" + string.Join (", ", Args) + ") " + Color; }
 	}
 
-	/// A canvas that draws nothing but records each call, for the device to show.
+	// A canvas that draws nothing but records each call, for the device to show.
 	public class Canvas : Java.Lang.Object
 	{
 		public List<DrawOp> Ops { get; } = new List<DrawOp> ();
@@ -137,7 +137,6 @@ namespace Android.Graphics.Drawables
 		public string Name { get; internal set; }
 	}
 
-	/// An <animation-list> drawable: its frames are the drawable names it lists.
 	public class AnimationDrawable : Drawable
 	{
 		internal AnimationDrawable (List<string> frames) { Frames = frames; }

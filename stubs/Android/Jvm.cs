@@ -10,7 +10,7 @@ using Android.Util;
 
 namespace Jvm
 {
-	/// com.cyvirel.views.FieldHolder: holds a card; once all four parts are complete and the number passes Luhn it tells its CardValidListener.
+	// com.cyvirel.views.FieldHolder: holds a card; once all four parts are complete and the number passes Luhn it tells its CardValidListener.
 	[JavaClass ("com/cyvirel/views/FieldHolder")]
 	internal sealed class FieldHolder : JavaPeer
 	{
@@ -58,8 +58,8 @@ namespace Jvm
 		}
 	}
 
-	/// com.melvolin.voicerecognizer.VoiceRecognition: listens continuously through Android's SpeechRecognizer and hands each
-	/// recognized text to its delegate's RecognitionScore(hypothesis, score, utteranceId).
+	// com.melvolin.voicerecognizer.VoiceRecognition: listens continuously through Android's SpeechRecognizer and hands each
+	// recognized text to its delegate's RecognitionScore(hypothesis, score, utteranceId).
 	[JavaClass ("com/melvolin/voicerecognizer/VoiceRecognition", "com/melvolin/voicerecognizer/IVoiceRecognition", "android/speech/RecognitionListener")]
 	internal sealed class VoiceRecognition : JavaPeer, IRecognitionListener
 	{

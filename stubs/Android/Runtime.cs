@@ -36,7 +36,6 @@ namespace Android.Runtime
 		IntPtr Handle { get; }
 	}
 
-	/// One JNI argument; the signature of the called method says which field holds it.
 	public struct JValue
 	{
 		internal long J;
@@ -90,7 +89,7 @@ namespace Android.Runtime
 		}
 	}
 
-	/// Marks a class of this assembly as the replacement of the named Java class (outside code that cannot be had here).
+	// Marks a class of this assembly as the replacement of the named Java class (outside code that cannot be had here).
 	[AttributeUsage (AttributeTargets.Class)]
 	internal sealed class JavaClassAttribute : Attribute
 	{
@@ -99,7 +98,6 @@ namespace Android.Runtime
 		public string[] Implements { get; }
 	}
 
-	/// Base of the replacements: the Java-side object behind a handle.
 	internal abstract class JavaPeer : IJavaObject
 	{
 		internal IntPtr Self;
@@ -107,15 +105,15 @@ namespace Android.Runtime
 		public IntPtr Handle => Self;
 		public void Dispose () { }
 
-		/// Calls a method on another Java object, as the Java code would (a managed peer is reached through its [Register] connector).
+		// Calls a method on another Java object, as the Java code would (a managed peer is reached through its [Register] connector).
 		protected static object Call (IntPtr target, string name, string signature, params JValue[] args)
 		{
 			return JNIEnv.Invoke (target, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (target), name, signature), args);
 		}
 	}
 
-	/// The JNI surface the bindings use. Handles index a table of Java-side objects: replacements, strings, arrays,
-	/// classes, or (for managed Java.Lang.Object instances, i.e. Android callable wrappers) the managed object itself.
+	// The JNI surface the bindings use. Handles index a table of Java-side objects: replacements, strings, arrays,
+	// classes, or (for managed Java.Lang.Object instances, i.e. Android callable wrappers) the managed object itself.
 	public static class JNIEnv
 	{
 		sealed class Ref { public object Java; public Java.Lang.Object Peer; public JClass Pending; }
@@ -167,7 +165,6 @@ namespace Android.Runtime
 
 		internal static Java.Lang.Object PeerOf (IntPtr handle) { return RefOf (handle).Peer; }
 
-		/// The Java-side object behind a handle (a replacement, string, array, or the managed object itself).
 		internal static object JavaOf (IntPtr handle) { return handle == IntPtr.Zero ? null : RefOf (handle).Java; }
 
 		internal static IntPtr HandleOf (object java)
@@ -352,7 +349,7 @@ namespace Android.Runtime
 
 		const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-		/// Runs the Java method named by methodId on the object behind self (or statically on jclass when self is zero).
+		// Runs the Java method named by methodId on the object behind self (or statically on jclass when self is zero).
 		internal static object Invoke (IntPtr self, IntPtr methodId, JValue[] args, IntPtr jclass = default (IntPtr))
 		{
 			var m = Member (methodId);
@@ -540,7 +537,7 @@ namespace Java.Lang
 			return GetObject<T> (handle, transfer);
 		}
 
-		/// The managed peer of a handle; a Java object without one gets a wrapper (the interface's invoker, or the class).
+		// The managed peer of a handle; a Java object without one gets a wrapper (the interface's invoker, or the class).
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			if (handle == IntPtr.Zero)
@@ -593,7 +590,6 @@ namespace Java.Interop
 {
 	using Android.Runtime;
 
-	/// The event helpers generated bindings use to share one listener implementor between event handlers.
 	public static class EventHelper
 	{
 		public static void AddEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor> creator,

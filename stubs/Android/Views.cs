@@ -35,7 +35,7 @@ namespace Android.Views
 		Java.Lang.ICharSequence TitleFormatted { get; }
 	}
 
-	/// A menu item as the action bar hands it to OnOptionsItemSelected (the home item has Android.Resource.Id.Home).
+	// A menu item as the action bar hands it to OnOptionsItemSelected (the home item has Android.Resource.Id.Home).
 	public class MenuItem : Java.Lang.Object, IMenuItem
 	{
 		public MenuItem (int itemId, string title)
@@ -128,7 +128,7 @@ namespace Android.Views
 
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
 
-		/// A click reaches the listener and the Click event only on an enabled, clickable view.
+		// A click reaches the listener and the Click event only on an enabled, clickable view.
 		public virtual bool PerformClick ()
 		{
 			if (!Enabled || !Clickable)
@@ -138,7 +138,7 @@ namespace Android.Views
 			return clickListener != null || Click != null;
 		}
 
-		/// A touch: the touch listener sees it first; a lifted finger not consumed there clicks.
+		// A touch: the touch listener sees it first; a lifted finger not consumed there clicks.
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
 			if (Enabled && touchListener != null && touchListener.OnTouch (this, e))
@@ -242,7 +242,6 @@ namespace Android.Views
 
 		public virtual void ChildDrawableStateChanged (View child) { }
 
-		/// Children fill their parent.
 		protected override void OnLayout (bool changed, int l, int t, int r, int b)
 		{
 			foreach (var child in children)
@@ -258,7 +257,7 @@ namespace Android.Views
 		}
 	}
 
-	/// Builds views from the app's layout files (Resources/layout/NAME.axml or .xml beside the program).
+	// Builds views from the app's layout files (Resources/layout/NAME.axml or .xml beside the program).
 	public class LayoutInflater : Java.Lang.Object
 	{
 		readonly Context context;
