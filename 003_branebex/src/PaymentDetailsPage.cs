@@ -118,16 +118,15 @@ namespace branebex
 				Children = { scanButton, voiceButton }
 			});
 
-			var continueButton = new ButtonWithBackground {
+			// A button that is always enabled, so that a tap without a name or a card says what is
+			// missing.
+			var continueButton = new ButtonDefaultBlue {
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				Text = Strings.Get ("kPaymentDetailsContinueButton"),
 				Font = Device.OnPlatform (Font.OfSize ("Spinnaker", 20), Font.SystemFontOfSize (20), Font.SystemFontOfSize (20)),
-				TextColor = UI.Color.AppGreen.ToFormsColor (),
-				BackgroundColor = Color.Transparent,
+				TextColor = Color.White,
 				BorderRadius = 3,
-				BorderWidth = 1,
-				HeightRequest = 40,
-				BorderColor = UI.Color.AppGreen.ToFormsColor ()
+				HeightRequest = 40
 			};
 			continueButton.Clicked += async (sender, args) => {
 				_nameTxt.resignResponder ();
