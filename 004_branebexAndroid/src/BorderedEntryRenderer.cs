@@ -9,7 +9,7 @@ namespace branebex.Android
  /// <summary>
  /// Applies to every Entry. The font is set only on first attachment, when OldElement is null.
  /// </summary>
- class BorderedEntryRenderer : EntryRenderer
+ class BorderedEntryRenderer : EntryRenderer, BorderedEntryDatasource
  {
    protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
    {
@@ -18,7 +18,14 @@ namespace branebex.Android
     {
         var entry = Control;
         entry.Typeface = Typeface.CreateFromAsset(Forms.Context.Assets, "Spinnaker-Regular.ttf");
+        if (Element is BorderedEntry bordered)
+            bordered.Datasource = this;
     }
+   }
+
+   public void resignResponder()
+   {
+    DependencyService.Get<IAppExtensions>().dismissKeyboard();
    }
  }
 }
