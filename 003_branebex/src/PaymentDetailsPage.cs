@@ -186,7 +186,6 @@ namespace branebex
 			var signaturePage = new SignaturePage (order, customerName, _cardNumber.GetLast (4), _amount);
 			// The receipt casts this to the keypad page to reset it and pop this page.
 			signaturePage.presentingPage = presentingPage;
-			DependencyService.Get<IAppExtensions> ().lockLandscapeOrientation ();
 			await Navigation.PushModalAsync (new UnanimatedNavigationPage (signaturePage));
 		}
 
