@@ -130,13 +130,16 @@ public class JobTests
 	public void Reports_show_the_figures_and_pie_slices_of_a_date_range()
 	{
 		using var phone = new Phone();
+		// A payment declined today (its card expired) joins the seeded orders.
+		var card = new CreditCard { Number = Phone.Card, ExpirationMonth = 1, ExpirationYear = 20, CVV = 123 };
+		Assert.False(Controller.PlaceOrder(new Order { Payment = new PaymentProfile { Id = 1 }, CreditCard = card, Amount = 5 }).GetAwaiter().GetResult().Success);
 		phone.Do("tap Reports");
 
 		var screen = phone.Do("pick All Time");
 
 		Assert.Contains("label: $462.50", screen);
-		Assert.Contains("label: Paid\n  label: 3\n  label: Declined\n  label: 1\n  label: Refunded\n  label: 1", screen.Replace("\r", ""));
-		Assert.Contains("pie chart: arc -90+216.00002 #FF20B55F, arc 126.000015+72 #FFFF7519, arc 198+72 #FFE80033, \"60%\", \"20%\", \"20%\"", screen);
+		Assert.Contains("label: Paid\n  label: 3\n  label: Declined\n  label: 2\n  label: Refunded\n  label: 1", screen.Replace("\r", ""));
+		Assert.Contains("pie chart: arc -90+180 #FF20B55F, arc 90+60 #FFFF7519, arc 150+120 #FFE80033, \"50%\", \"17%\", \"33%\"", screen);
 	}
 
 	[Fact]
