@@ -114,7 +114,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void A_declined_payment_alerts_and_stays_on_the_signature()
+	public void A_declined_or_unanswered_payment_alerts_and_stays_on_the_signature()
 	{
 		using var phone = new Phone();
 		phone.Keys("250");
@@ -124,6 +124,17 @@ public class JobTests
 		var screen = phone.Do("answer OK");
 		Assert.Contains("== Signature ==", screen);
 		Assert.Contains("button [Submit]", screen);
+
+		int timeout = Config.kNetworkTimeout;
+		using (var silent = Phone.Silent(out Config.kAPIRoot))
+			try {
+				Config.kNetworkTimeout = 300;
+				Assert.Contains("dialog: No Response", phone.Do("tap Submit"));
+			} finally {
+				Config.kNetworkTimeout = timeout;
+				silent.Stop();
+			}
+		Assert.Contains("button [Submit]", phone.Do("answer OK"));
 	}
 
 	[Fact]
