@@ -1,4 +1,4 @@
-using System;
+using System.Threading.Tasks;
 using branebex;
 using branebex.API;
 using Xunit;
@@ -138,12 +138,12 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Reports_show_the_figures_and_pie_slices_of_a_date_range()
+	public async Task Reports_show_the_figures_and_pie_slices_of_a_date_range()
 	{
 		using var phone = new Phone();
 		// A payment declined today (its card expired) joins the seeded orders.
 		var card = new CreditCard { Number = Phone.Card, ExpirationMonth = 1, ExpirationYear = 20, CVV = 123 };
-		Assert.False(Controller.PlaceOrder(new Order { Payment = new PaymentProfile { Id = 1 }, CreditCard = card, Amount = 5 }).GetAwaiter().GetResult().Success);
+		Assert.False((await Controller.PlaceOrder(new Order { Payment = new PaymentProfile { Id = 1 }, CreditCard = card, Amount = 5 })).Success);
 		phone.Do("tap Reports");
 
 		var screen = phone.Do("pick All Time");
