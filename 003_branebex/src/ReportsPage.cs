@@ -341,7 +341,7 @@ namespace branebex
 			// -1 would make this indexer throw.
 			var timePeriod = dateRangePicker.Items [dateRangePicker.SelectedIndex];
 			UpdateReport (timePeriod);
-			BraneBexApp.CurrentPage = "ReceiptPage";
+			BraneBexApp.CurrentPage = "ReportsPage";
 			this.setHomeIndicator ();
 		}
 
