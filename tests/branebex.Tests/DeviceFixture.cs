@@ -49,13 +49,25 @@ sealed class Phone : IDisposable
 	/// <summary>The order that the shown signature page will place.</summary>
 	public Order Order() => (Order)typeof(SignaturePage).GetField("_order", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Device.Page);
 
-	/// <summary>An address that takes connections and never answers.</summary>
-	public static TcpListener Silent(out string root)
+	/// <summary>
+	/// Runs the commands against an address that takes connections and never answers, with a short
+	/// network timeout, and answers with the last screen; the API root and timeout are put back.
+	/// </summary>
+	public string Unanswered(params string[] commands)
 	{
 		var silent = new TcpListener(IPAddress.Loopback, 0);
 		silent.Start();
-		root = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
-		return silent;
+		string root = Config.kAPIRoot;
+		int timeout = Config.kNetworkTimeout;
+		try {
+			Config.kAPIRoot = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
+			Config.kNetworkTimeout = 300;
+			return Do(commands);
+		} finally {
+			Config.kAPIRoot = root;
+			Config.kNetworkTimeout = timeout;
+			silent.Stop();
+		}
 	}
 
 	public void Dispose()

@@ -34,16 +34,8 @@ public class JobTests
 		Assert.Contains("dialog: Sign In Failed", phone.Do("tap Log In"));
 		Assert.Null(Controller.Session);
 
-		int timeout = Config.kNetworkTimeout;
-		using (var silent = Phone.Silent(out Config.kAPIRoot))
-			try {
-				Config.kNetworkTimeout = 300;
-				phone.Do("answer OK", "type Password password123");
-				Assert.Contains("dialog: No Response", phone.Do("tap Log In"));
-			} finally {
-				Config.kNetworkTimeout = timeout;
-				silent.Stop();
-			}
+		phone.Do("answer OK", "type Password password123");
+		Assert.Contains("dialog: No Response", phone.Unanswered("tap Log In"));
 		Assert.Contains("== Sign In ==", phone.Do("answer OK"));
 	}
 
@@ -125,15 +117,7 @@ public class JobTests
 		Assert.Contains("== Signature ==", screen);
 		Assert.Contains("button [Submit]", screen);
 
-		int timeout = Config.kNetworkTimeout;
-		using (var silent = Phone.Silent(out Config.kAPIRoot))
-			try {
-				Config.kNetworkTimeout = 300;
-				Assert.Contains("dialog: No Response", phone.Do("tap Submit"));
-			} finally {
-				Config.kNetworkTimeout = timeout;
-				silent.Stop();
-			}
+		Assert.Contains("dialog: No Response", phone.Unanswered("tap Submit"));
 		Assert.Contains("button [Submit]", phone.Do("answer OK"));
 	}
 
