@@ -67,6 +67,7 @@ namespace branebex
 			var activityIndicatorStackLayout = new ActivityIndicator { Color = UI.Color.DarkBlue.ToFormsColor(), IsEnabled = true }; 
 			activityIndicatorStackLayout.SetBinding (ActivityIndicator.IsVisibleProperty, "IsBusy"); 
 			activityIndicatorStackLayout.SetBinding (ActivityIndicator.IsRunningProperty, "IsBusy");
+			mainStackLayout.Children.Add (activityIndicatorStackLayout);
 
 			//Make This Stack the Same Size as the Overall Form
 			var keypadRelatedStack = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(0,0,0,0) };

@@ -130,6 +130,7 @@ namespace branebex
 			};
 			continueButton.Clicked += async (sender, args) => {
 				_nameTxt.resignResponder ();
+				_ccInput.SyncCardData ();
 				await goToSignature ();
 			};
 			layout.Children.Add (continueButton);
@@ -246,9 +247,14 @@ namespace branebex
 			_cardValid = isValid;
 		}
 
+		/// <summary>
+		/// The card that the field holds now. The field passes isValid with every sync, so the card
+		/// stays valid only while it is the one the field last reported valid.
+		/// </summary>
 		public void updateCCInputData (string cardNumber, uint expiryMonth, uint expiryYear, string cvv, bool isValid)
 		{
-			onCardManualCaptured (cardNumber, expiryMonth, expiryYear, cvv, isValid);
+			var unchanged = _cardValid && cardNumber == _cardNumber && expiryMonth == _expiryMonth && expiryYear == _expiryYear && cvv == _cvv;
+			onCardManualCaptured (cardNumber, expiryMonth, expiryYear, cvv, isValid && unchanged);
 		}
 		/* <--- */
 	}

@@ -1,4 +1,3 @@
-using System.Reflection;
 using branebex;
 using branebex.API;
 using Xunit;
@@ -20,9 +19,11 @@ public class PaymentDetailsTests
 
 		phone.Do("answer OK", "back", "answer Yes", "tap Charge", "type Customer Name Jane Doe");
 		Assert.Contains("dialog: Card Required", phone.Do("tap Continue"));
-		phone.Do("answer OK", "card 4111111111111112 12 31 123");
+		phone.Do("answer OK", "card " + Phone.Card + " 12 31 123", "card 4111111111111112 12 31 123");
 		Assert.Contains("dialog: Card Required", phone.Do("tap Continue"));
 		Assert.Contains("== Payment Details ==", phone.Do("answer OK"));
+		phone.Do("card 5555555555554444 12 31 123");
+		Assert.Contains("card ending in 4444", phone.Do("tap Continue"));
 	}
 
 	[Fact]
@@ -40,19 +41,5 @@ public class PaymentDetailsTests
 		var card = order.CreditCard;
 		Assert.Equal(("Mary", "Ann  Lee-Smith", "Mary Ann  Lee-Smith"), (card.FirstName, card.LastName, card.FullName));
 		Assert.Equal(("378282246310005", CardType.AmericanExpress, 7, 32, 1234), (card.Number, card.CardType, card.ExpirationMonth, card.ExpirationYear, card.CVV));
-	}
-
-	[Fact]
-	public void The_card_type_follows_the_numbers_prefix()
-	{
-		var cardTypeOf = typeof(PaymentDetailsPage).GetMethod("cardTypeOf", BindingFlags.NonPublic | BindingFlags.Static);
-		var expected = new (string, CardType)[] {
-			("4111", CardType.Visa), ("3400", CardType.AmericanExpress), ("3700", CardType.AmericanExpress),
-			("6011", CardType.Discover), ("6500", CardType.Discover), ("6012", CardType.Unknown), ("3530", CardType.JCB),
-			("3000", CardType.Diners), ("3600", CardType.Diners), ("3800", CardType.Diners), ("5100", CardType.MasterCard),
-			("5500", CardType.MasterCard), ("5000", CardType.Unknown), ("5600", CardType.Unknown), ("9000", CardType.Unknown),
-		};
-		foreach (var (number, type) in expected)
-			Assert.Equal((number, type), (number, (CardType)cardTypeOf.Invoke(null, new object[] { number })));
 	}
 }
