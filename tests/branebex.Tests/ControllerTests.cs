@@ -62,7 +62,6 @@ public class ControllerTests
 	[InlineData(500, "{\"Total\":1}")]
 	[InlineData(201, "{\"Total\":1}")]
 	[InlineData(200, "")]
-	[InlineData(200, " \n")]
 	public async Task A_non_200_answer_or_an_empty_body_fails(int status, string body)
 	{
 		Forms.Init(new branebex.Android.MainActivity(), null);

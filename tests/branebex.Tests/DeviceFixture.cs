@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -23,9 +24,13 @@ sealed class Phone : IDisposable
 
 	public readonly PaymentsServer Server;
 	public readonly AndroidDevice Device;
+	/// <summary>What the payments server prints while the phone is on, such as the receipts it sends.</summary>
+	public readonly StringWriter Printed = new StringWriter();
+	readonly TextWriter console = Console.Out;
 
 	public Phone(bool signedIn = true)
 	{
+		Console.SetOut(Printed);
 		Server = PaymentsServer.Start(0);
 		Config.kAPIRoot = Server.BaseUrl;
 		Controller.Session = null;
@@ -74,6 +79,7 @@ sealed class Phone : IDisposable
 	{
 		Device.Dispose();
 		Server.Dispose();
+		Console.SetOut(console);
 		Controller.Session = null;
 		Assert.Empty(Device.Main.Crashes);
 	}

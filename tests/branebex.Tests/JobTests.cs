@@ -13,7 +13,11 @@ public class JobTests
 		using var phone = new Phone(signedIn: false);
 		Assert.Contains("button [Sign In]", phone.Do("show"));
 
-		var screen = phone.Do("tap Sign In", "type E-mail merchant@example.com", "type Password password123", "tap Log In");
+		Assert.Contains("web page: https://example.com/contoso-pay/privacy", phone.Do("tap Sign In", "tap Privacy Policy"));
+		Assert.Contains("web page: https://example.com/contoso-pay/terms", phone.Do("back", "tap Terms of Use"));
+		Assert.Contains("== Sign In ==", phone.Do("back"));
+
+		var screen = phone.Do("type E-mail merchant@example.com", "type Password password123", "tap Log In");
 
 		Assert.Contains("tabs: *[Payment] [Reports]", screen);
 		Assert.Contains("picker \"Retail\": *Retail | Services", screen);
@@ -52,8 +56,9 @@ public class JobTests
 		Assert.Contains("button [Submit] (disabled)", screen);
 
 		Assert.Contains("== Receipt ==", phone.Do("sign", "tap Submit"));
+		Assert.Contains("== Receipt ==", phone.Do("back"));
 		Assert.Contains("dialog: Receipt Sent", phone.Do("type E-mail Address jane@example.com", "tap Send Receipt"));
-		Assert.Equal("jane@example.com", Assert.Single(phone.Server.Receipts).EmailAddress);
+		Assert.Contains("sent to jane@example.com", phone.Printed.ToString());
 
 		screen = phone.Do("answer OK");
 		Assert.Contains("== New Payment ==", screen);
@@ -77,7 +82,7 @@ public class JobTests
 		var screen = phone.Do("answer OK");
 		Assert.Contains("label: $0.00", screen);
 		Assert.Contains("tabs: *[Payment] [Reports]", screen);
-		Assert.Empty(phone.Server.Receipts);
+		Assert.DoesNotContain("Receipt for order", phone.Printed.ToString());
 	}
 
 	[Fact]

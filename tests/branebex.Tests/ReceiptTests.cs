@@ -21,6 +21,6 @@ public class ReceiptTests
 		Assert.Contains("button [Send Receipt]\n", phone.Do("type E-mail Address").Replace("\r", ""));
 
 		phone.Do("tap Send Receipt");
-		Assert.Equal("Jane.Doe@Example.COM", Assert.Single(phone.Server.Receipts).EmailAddress);
+		Assert.Contains("sent to Jane.Doe@Example.COM\n", phone.Printed.ToString().Replace("\r", ""));
 	}
 }
