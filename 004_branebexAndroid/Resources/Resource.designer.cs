@@ -2,7 +2,7 @@
 // The resource ids of the app's Resources folder, as the Android build generates them. The ids
 // the code names by number keep those numbers: MainActivity inflates 2130903071 (customLayout)
 // and finds 2131427405 (info) in it; 2130837717 and 2130837721 are the empty and the default up
-// indicators.
+// indicators; the other drawables the code names by number are listed under what it uses them for.
 
 [assembly: global::Android.Runtime.ResourceDesignerAttribute("branebex.Android.Resource", IsApplication = true)]
 
@@ -17,16 +17,27 @@ namespace branebex.Android
 
 		public partial class Drawable
 		{
+			public const int HomeIcon = 2130837592;
 			public const int ButtonBlue = 2130837593;
 			public const int ButtonBlueDisable = 2130837594;
+			public const int ButtonWithBackgroundDisabled = 2130837598;
+			public const int ButtonWithBackgroundEnabled = 2130837599;
+			public const int ButtonRecordVoice = 2130837600;
+			public const int ButtonFinishRecording = 2130837601;
+			public const int ButtonRecordVoiceLastStep = 2130837602;
 			public const int CircleGray = 2130837603;
 			public const int ScaleGreen = 2130837710;
 			public const int ScaleGreen1 = 2130837711;
 			public const int ScaleGreen2 = 2130837712;
 			public const int ScaleGreen3 = 2130837713;
 			public const int Textfield = 2130837715;
+			public const int HomeIconHidden = 2130837716;
 			public const int Icon_Android_Empty = 2130837717;
+			public const int ButtonTryAgain = 2130837718;
 			public const int Icon_Android16 = 2130837721;
+			public const int icon_keyboard_delete = 2130837722;
+			public const int receipt_image = 2130837723;
+			public const int w_05_branebex_settings_icon = 2130837724;
 		}
 
 		public partial class Id

@@ -97,8 +97,10 @@ namespace Android.App
 	{
 		public int HomeAsUpIndicator { get; private set; }
 		public int Icon { get; private set; }
-		public void SetHomeAsUpIndicator (int resId) { HomeAsUpIndicator = resId; }
-		public void SetIcon (int resId) { Icon = resId; }
+		// As Android: a drawable id that the app's resources do not hold fails.
+		public void SetHomeAsUpIndicator (int resId) { HomeAsUpIndicator = Held (resId); }
+		public void SetIcon (int resId) { Icon = Held (resId); }
+		static int Held (int resId) { Resources.ResourceFile ("drawable", "Drawable", resId); return resId; }
 	}
 
 	public class AlertDialog : Java.Lang.Object
@@ -243,8 +245,13 @@ namespace Android.Content.Res
 		public Drawable GetDrawable (int id)
 		{
 			var file = ResourceFile ("drawable", "Drawable", id);
-			if (Path.GetExtension (file) == ".xml" && XDocument.Load (file).Root.Name.LocalName == "animation-list")
-				return new AnimationDrawable (XDocument.Load (file).Root.Elements ().Select (e => (string) e.Attribute (Xml.Android + "drawable")).ToList ());
+			if (Path.GetExtension (file) == ".xml" && XDocument.Load (file).Root.Name.LocalName == "animation-list") {
+				var frames = XDocument.Load (file).Root.Elements ().Select (e => (string) e.Attribute (Xml.Android + "drawable")).ToList ();
+				// As Android: each frame is one of the app's drawables.
+				foreach (var frame in frames)
+					ResourceFile ("drawable", "Drawable", IdOf ("Drawable", frame.Substring (frame.IndexOf ('/') + 1)));
+				return new AnimationDrawable (frames);
+			}
 			return new Drawable { Name = Path.GetFileNameWithoutExtension (file) };
 		}
 

@@ -33,7 +33,12 @@ namespace Android.Graphics
 	{
 		Typeface (string name) { Name = name; }
 		public string Name { get; }
-		public static Typeface CreateFromAsset (AssetManager mgr, string path) { return new Typeface (path); }
+		// As Android: a font that the app's assets do not hold cannot be made.
+		public static Typeface CreateFromAsset (AssetManager mgr, string path)
+		{
+			try { mgr.Open (path).Dispose (); } catch (IOException) { throw new Exception ("Font asset not found " + path); }
+			return new Typeface (path);
+		}
 	}
 
 	public class Paint : Java.Lang.Object

@@ -115,7 +115,12 @@ namespace Android.Views
 		}
 
 		public virtual void SetBackgroundColor (Color color) { BackgroundColor = color; BackgroundResource = 0; Background = null; }
-		public virtual void SetBackgroundResource (int resid) { BackgroundResource = resid; BackgroundColor = null; Background = null; }
+		// As Android: a drawable id that the app's resources do not hold fails.
+		public virtual void SetBackgroundResource (int resid)
+		{
+			Resources.ResourceFile ("drawable", "Drawable", resid);
+			BackgroundResource = resid; BackgroundColor = null; Background = null;
+		}
 		public virtual void SetBackgroundDrawable (Drawable background) { Background = background; BackgroundColor = null; BackgroundResource = 0; }
 		public void SetFitsSystemWindows (bool fitSystemWindows) { FitsSystemWindows = fitSystemWindows; }
 

@@ -127,6 +127,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (element is VisualElement visual && !s_renderers.TryGetValue(visual, out _))
 			{
+				Drawables(visual);
 				visual.IsPlatformEnabled = true;
 				var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(visual) ?? DefaultRenderer(visual);
 				if (renderer != null)
@@ -139,6 +140,14 @@ namespace Xamarin.Forms.Platform.Android
 				foreach (var child in ((IElementController)element).LogicalChildren.ToList())
 					if (!(child is Page))
 						Attach(child, true);
+		}
+
+		/// <summary>As Forms' ResourceManager: a picture named by file is the app's drawable of that name; one it lacks fails.</summary>
+		static void Drawables(VisualElement element)
+		{
+			var sources = new[] { (element as Image)?.Source, (element as Button)?.ImageSource }.Concat((element as Page)?.ToolbarItems.Select(t => t.IconImageSource) ?? Enumerable.Empty<ImageSource>());
+			foreach (var file in sources.OfType<FileImageSource>())
+				global::Android.Content.Res.Resources.ResourceFile("drawable", "Drawable", global::Android.Content.Res.Resources.IdOf("Drawable", System.IO.Path.GetFileNameWithoutExtension(file.File)));
 		}
 
 		static IVisualElementRenderer DefaultRenderer(VisualElement element)
