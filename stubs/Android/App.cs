@@ -42,12 +42,6 @@ namespace Android.App
 		public ConfigChanges ConfigurationChanges { get; set; }
 	}
 
-	public sealed class ActivityRequest
-	{
-		public Intent Intent { get; internal set; }
-		public int RequestCode { get; internal set; }
-	}
-
 	public partial class Activity : Context
 	{
 		ActionBar actionBar;
@@ -55,8 +49,8 @@ namespace Android.App
 		public Activity () { }
 		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		// Started activities waiting for a result; the device answers them with AnswerRequest.
-		public List<ActivityRequest> PendingRequests { get; } = new List<ActivityRequest> ();
+		// The request codes of started activities waiting for a result; the device answers them with AnswerRequest.
+		readonly List<int> pendingRequests = new List<int> ();
 
 		public ActionBar ActionBar => actionBar ?? (actionBar = new ActionBar ());
 		public ScreenOrientation RequestedOrientation { get; set; }
@@ -76,17 +70,17 @@ namespace Android.App
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
-			PendingRequests.Add (new ActivityRequest { Intent = intent, RequestCode = requestCode });
+			pendingRequests.Add (requestCode);
 		}
 
 		// The started activity finishes: the latest pending request gets its result through OnActivityResult.
 		public bool AnswerRequest (Result resultCode, Intent data)
 		{
-			if (PendingRequests.Count == 0)
+			if (pendingRequests.Count == 0)
 				return false;
-			var request = PendingRequests [PendingRequests.Count - 1];
-			PendingRequests.RemoveAt (PendingRequests.Count - 1);
-			OnActivityResult (request.RequestCode, resultCode, data);
+			var requestCode = pendingRequests [pendingRequests.Count - 1];
+			pendingRequests.RemoveAt (pendingRequests.Count - 1);
+			OnActivityResult (requestCode, resultCode, data);
 			return true;
 		}
 
@@ -95,12 +89,9 @@ namespace Android.App
 
 	public partial class ActionBar : Java.Lang.Object
 	{
-		public int HomeAsUpIndicator { get; private set; }
-		public int Icon { get; private set; }
 		// As Android: a drawable id that the app's resources do not hold fails.
-		public void SetHomeAsUpIndicator (int resId) { HomeAsUpIndicator = Held (resId); }
-		public void SetIcon (int resId) { Icon = Held (resId); }
-		static int Held (int resId) { Resources.ResourceFile ("drawable", "Drawable", resId); return resId; }
+		public void SetHomeAsUpIndicator (int resId) { Resources.ResourceFile ("drawable", "Drawable", resId); }
+		public void SetIcon (int resId) { Resources.ResourceFile ("drawable", "Drawable", resId); }
 	}
 
 	public class AlertDialog : Java.Lang.Object
@@ -142,7 +133,7 @@ namespace Android.App
 			if (button == null || !IsShowing)
 				return false;
 			Dismiss ();
-			button.Handler?.Invoke (this, new DialogClickEventArgs (button.Which));
+			button.Handler?.Invoke (this, new DialogClickEventArgs ());
 			return true;
 		}
 
@@ -195,20 +186,14 @@ namespace Android.Content
 		}
 	}
 
-	public class DialogClickEventArgs : EventArgs
-	{
-		public DialogClickEventArgs (int which) { Which = which; }
-		public int Which { get; }
-	}
+	public class DialogClickEventArgs : EventArgs { }
 
 	public class Intent : Java.Lang.Object
 	{
 		public Intent () { }
-		public Intent (Context packageContext, Type type) { Component = type; }
-		public Intent (string action) { Action = action; }
+		public Intent (Context packageContext, Type type) { }
+		public Intent (string action) { }
 
-		public Type Component { get; }
-		public string Action { get; }
 		public Bundle Extras { get; } = new Bundle ();
 
 		public Intent PutExtra (string name, string value) { Extras.PutString (name, value); return this; }
@@ -246,13 +231,12 @@ namespace Android.Content.Res
 		{
 			var file = ResourceFile ("drawable", "Drawable", id);
 			if (Path.GetExtension (file) == ".xml" && XDocument.Load (file).Root.Name.LocalName == "animation-list") {
-				var frames = XDocument.Load (file).Root.Elements ().Select (e => (string) e.Attribute (Xml.Android + "drawable")).ToList ();
 				// As Android: each frame is one of the app's drawables.
-				foreach (var frame in frames)
+				foreach (var frame in XDocument.Load (file).Root.Elements ().Select (e => (string) e.Attribute (Xml.Android + "drawable")))
 					ResourceFile ("drawable", "Drawable", IdOf ("Drawable", frame.Substring (frame.IndexOf ('/') + 1)));
-				return new AnimationDrawable (frames);
+				return new AnimationDrawable ();
 			}
-			return new Drawable { Name = Path.GetFileNameWithoutExtension (file) };
+			return new Drawable ();
 		}
 
 		// The app's resource designer (the class its [assembly: ResourceDesigner(IsApplication = true)] names).
@@ -344,10 +328,10 @@ namespace Android.Util
 	// A fixed phone screen: 1080 x 1920 pixels at 420 dpi.
 	public class DisplayMetrics : Java.Lang.Object
 	{
-		public int WidthPixels { get; set; } = 1080;
-		public int HeightPixels { get; set; } = 1920;
-		public float Xdpi { get; set; } = 420;
-		public float Ydpi { get; set; } = 420;
+		public int WidthPixels { get; } = 1080;
+		public int HeightPixels { get; } = 1920;
+		public float Xdpi { get; } = 420;
+		public float Ydpi { get; } = 420;
 	}
 }
 

@@ -63,7 +63,6 @@ namespace Android.Speech
 		}
 
 		public void StopListening () { IsListening = false; }
-		public void Cancel () { IsListening = false; }
 
 		public void Destroy ()
 		{

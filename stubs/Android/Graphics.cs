@@ -31,13 +31,12 @@ namespace Android.Graphics
 
 	public class Typeface : Java.Lang.Object
 	{
-		Typeface (string name) { Name = name; }
-		public string Name { get; }
+		Typeface () { }
 		// As Android: a font that the app's assets do not hold cannot be made.
 		public static Typeface CreateFromAsset (AssetManager mgr, string path)
 		{
 			try { mgr.Open (path).Dispose (); } catch (IOException) { throw new Exception ("Font asset not found " + path); }
-			return new Typeface (path);
+			return new Typeface ();
 		}
 	}
 
@@ -45,22 +44,18 @@ namespace Android.Graphics
 	{
 		public sealed class Style : Java.Lang.Object
 		{
-			Style (string name) { Name = name; }
-			public string Name { get; }
-			public static Style Fill { get; } = new Style ("FILL");
+			Style () { }
+			public static Style Fill { get; } = new Style ();
 		}
 
 		public Paint () { }
-		public Paint (PaintFlags flags) { Flags = flags; }
+		public Paint (PaintFlags flags) { }
 
-		public PaintFlags Flags { get; set; }
 		public Color Color { get; set; } = Color.Black;
 		public float TextSize { get; set; } = 12;
-		public Typeface Typeface { get; private set; }
-		public Style PaintStyle { get; private set; } = Style.Fill;
 
-		public void SetStyle (Style style) { PaintStyle = style; }
-		public Typeface SetTypeface (Typeface typeface) { Typeface = typeface; return typeface; }
+		public void SetStyle (Style style) { }
+		public Typeface SetTypeface (Typeface typeface) { return typeface; }
 
 		// Text bounds from a plain metric: each character half the text size wide, the text size tall.
 		public void GetTextBounds (string text, int start, int end, Rect bounds)
@@ -77,14 +72,11 @@ namespace Android.Graphics
 		public void Set (int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
 		public int Width () { return Right - Left; }
 		public int Height () { return Bottom - Top; }
-		public override string ToString () { return "Rect(" + Left + ", " + Top + " - " + Right + ", " + Bottom + ")"; }
 	}
 
 	public class RectF : Java.Lang.Object
 	{
-		public RectF (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-		public float Left, Top, Right, Bottom;
-		public override string ToString () { return "RectF(" + Left + ", " + Top + ", " + Right + ", " + Bottom + ")"; }
+		public RectF (float left, float top, float right, float bottom) { }
 	}
 
 	public class Bitmap : Java.Lang.Object
@@ -116,7 +108,6 @@ namespace Android.Graphics
 		public string Name { get; internal set; }
 		public object[] Args { get; internal set; }
 		public Color Color { get; internal set; }
-		public override string ToString () { return Name + "(" + string.Join (", ", Args) + ") " + Color; }
 	}
 
 	// A canvas that draws nothing but records each call, for the device to show.
@@ -137,17 +128,11 @@ namespace Android.Graphics
 
 namespace Android.Graphics.Drawables
 {
-	public class Drawable : Java.Lang.Object
-	{
-		public string Name { get; internal set; }
-	}
+	public class Drawable : Java.Lang.Object { }
 
 	public class AnimationDrawable : Drawable
 	{
-		internal AnimationDrawable (List<string> frames) { Frames = frames; }
-		public List<string> Frames { get; }
-		public bool IsRunning { get; private set; }
-		public void Start () { IsRunning = true; }
-		public void Stop () { IsRunning = false; }
+		internal AnimationDrawable () { }
+		public void Start () { }
 	}
 }

@@ -6,7 +6,6 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Speech;
-using Android.Util;
 
 namespace Jvm
 {
@@ -18,9 +17,7 @@ namespace Jvm
 		string number = "", month = "", year = "", cvv = "";
 
 		public FieldHolder (Context context) { }
-		public FieldHolder (Context context, IAttributeSet attrs) { }
 
-		public IntPtr getCardValidListener () { return listener; }
 		public void setCardValidListener (IntPtr value) { listener = value; }
 		public string getCardNumber () { return number; }
 		public string getExprMonth () { return month; }
@@ -60,7 +57,7 @@ namespace Jvm
 
 	// com.melvolin.voicerecognizer.VoiceRecognition: listens continuously through Android's SpeechRecognizer and hands each
 	// recognized text to its delegate's RecognitionScore(hypothesis, score, utteranceId).
-	[JavaClass ("com/melvolin/voicerecognizer/VoiceRecognition", "com/melvolin/voicerecognizer/IVoiceRecognition", "android/speech/RecognitionListener")]
+	[JavaClass ("com/melvolin/voicerecognizer/VoiceRecognition", "com/melvolin/voicerecognizer/IVoiceRecognition")]
 	internal sealed class VoiceRecognition : JavaPeer, IRecognitionListener
 	{
 		const string ScoreSignature = "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V";
@@ -73,7 +70,6 @@ namespace Jvm
 
 		public VoiceRecognition (Context context, string key) { this.context = context; }
 
-		public IntPtr getDelegate () { return @delegate; }
 		public void setDelegate (IntPtr value) { @delegate = value; }
 
 		public void StartListening ()

@@ -1,4 +1,4 @@
-// Stand-in for Android's view system (Android.Views, Android.Widget, Android.Text): views keep what is set on them; layouts inflate from the app's Resources/layout files.
+// Stand-in for Android's view system (Android.Views, Android.Widget, Android.Text): views keep what is read back from them (text, listeners, Enabled/Clickable, ids, tags); layouts inflate from the app's Resources/layout files.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -63,7 +63,6 @@ namespace Android.Views
 		public static class MeasureSpec
 		{
 			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) { return (size & 0x3fffffff) | (int) mode; }
-			public static int GetSize (int measureSpec) { return measureSpec & 0x3fffffff; }
 		}
 
 		IOnClickListener clickListener;
@@ -81,19 +80,9 @@ namespace Android.Views
 		public ViewStates Visibility { get; set; }
 		public bool Enabled { get; set; } = true;
 		public bool Clickable { get; set; }
-		public bool FitsSystemWindows { get; private set; }
 		public TextAlignment TextAlignment { get; set; }
 		public ViewGroup Parent { get; internal set; }
-		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public IBinder WindowToken => windowToken;
-
-		public int PaddingLeft { get; private set; }
-		public int PaddingTop { get; private set; }
-		public int PaddingRight { get; private set; }
-		public int PaddingBottom { get; private set; }
-		public Color? BackgroundColor { get; private set; }
-		public int BackgroundResource { get; private set; }
-		public Drawable Background { get; private set; }
 
 		public int Left { get; private set; }
 		public int Top { get; private set; }
@@ -101,28 +90,14 @@ namespace Android.Views
 		public int Bottom { get; private set; }
 		public int Width => Right - Left;
 		public int Height => Bottom - Top;
-		public int MeasuredWidth { get; private set; }
-		public int MeasuredHeight { get; private set; }
 
-		public event EventHandler Click;
+		public void SetPadding (int left, int top, int right, int bottom) { }
 
-		public void SetPadding (int left, int top, int right, int bottom)
-		{
-			PaddingLeft = left;
-			PaddingTop = top;
-			PaddingRight = right;
-			PaddingBottom = bottom;
-		}
-
-		public virtual void SetBackgroundColor (Color color) { BackgroundColor = color; BackgroundResource = 0; Background = null; }
+		public virtual void SetBackgroundColor (Color color) { }
 		// As Android: a drawable id that the app's resources do not hold fails.
-		public virtual void SetBackgroundResource (int resid)
-		{
-			Resources.ResourceFile ("drawable", "Drawable", resid);
-			BackgroundResource = resid; BackgroundColor = null; Background = null;
-		}
-		public virtual void SetBackgroundDrawable (Drawable background) { Background = background; BackgroundColor = null; BackgroundResource = 0; }
-		public void SetFitsSystemWindows (bool fitSystemWindows) { FitsSystemWindows = fitSystemWindows; }
+		public virtual void SetBackgroundResource (int resid) { Resources.ResourceFile ("drawable", "Drawable", resid); }
+		public virtual void SetBackgroundDrawable (Drawable background) { }
+		public void SetFitsSystemWindows (bool fitSystemWindows) { }
 
 		public void SetOnClickListener (IOnClickListener l)
 		{
@@ -133,14 +108,13 @@ namespace Android.Views
 
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
 
-		// A click reaches the listener and the Click event only on an enabled, clickable view.
+		// A click reaches the listener only on an enabled, clickable view.
 		public virtual bool PerformClick ()
 		{
 			if (!Enabled || !Clickable)
 				return false;
 			clickListener?.OnClick (this);
-			Click?.Invoke (this, EventArgs.Empty);
-			return clickListener != null || Click != null;
+			return clickListener != null;
 		}
 
 		// A touch: the touch listener sees it first; a lifted finger not consumed there clicks.
@@ -160,16 +134,7 @@ namespace Android.Views
 
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec) { OnMeasure (widthMeasureSpec, heightMeasureSpec); }
 
-		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
-		{
-			SetMeasuredDimension (MeasureSpec.GetSize (widthMeasureSpec), MeasureSpec.GetSize (heightMeasureSpec));
-		}
-
-		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight)
-		{
-			MeasuredWidth = measuredWidth;
-			MeasuredHeight = measuredHeight;
-		}
+		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec) { }
 
 		public void Layout (int l, int t, int r, int b)
 		{
@@ -186,7 +151,6 @@ namespace Android.Views
 
 		public virtual void Draw (Canvas canvas) { OnDraw (canvas); }
 		protected virtual void OnDraw (Canvas canvas) { }
-		public void Invalidate () { }
 
 		public View FindViewById (int id)
 		{
@@ -211,32 +175,26 @@ namespace Android.Views
 		public class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public LayoutParams (int width, int height) { Width = width; Height = height; }
-			public int Width { get; set; }
-			public int Height { get; set; }
+			public LayoutParams (int width, int height) { }
 		}
 
 		readonly List<View> children = new List<View> ();
 
 		public ViewGroup (Context context) : base (context) { }
-		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public IReadOnlyList<View> Children => children;
 		public int ChildCount => children.Count;
 		public View GetChildAt (int index) { return children [index]; }
 
-		public virtual void AddView (View child) { AddView (child, -1, child.LayoutParameters); }
-		public virtual void AddView (View child, LayoutParams @params) { AddView (child, -1, @params); }
-		public virtual void AddView (View child, int index) { AddView (child, index, child.LayoutParameters); }
+		public virtual void AddView (View child, LayoutParams @params) { AddView (child); }
 
-		public virtual void AddView (View child, int index, LayoutParams @params)
+		public virtual void AddView (View child)
 		{
 			if (child.Parent != null)
 				throw new InvalidOperationException ("The specified child already has a parent.");
 			child.Parent = this;
-			child.LayoutParameters = @params;
-			children.Insert (index < 0 ? children.Count : index, child);
+			children.Add (child);
 		}
 
 		public virtual void RemoveView (View view)
@@ -282,27 +240,15 @@ namespace Android.Views
 
 		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 
+		// The app's layouts hold a TextView with an id.
 		View Build (XElement e)
 		{
-			View view;
-			switch (e.Name.LocalName) {
-			case "TextView": view = new Android.Widget.TextView (context); break;
-			case "Button": view = new Android.Widget.Button (context); break;
-			case "EditText": view = new Android.Widget.EditText (context); break;
-			case "ImageView": view = new Android.Widget.ImageView (context); break;
-			case "LinearLayout": view = new Android.Widget.LinearLayout (context); break;
-			case "RelativeLayout": view = new Android.Widget.RelativeLayout (context); break;
-			case "FrameLayout": view = new Android.Widget.FrameLayout (context); break;
-			default: throw new InflateException ("Binary XML: Error inflating class " + e.Name.LocalName);
-			}
+			if (e.Name.LocalName != "TextView")
+				throw new InflateException ("Binary XML: Error inflating class " + e.Name.LocalName);
+			var view = new Android.Widget.TextView (context);
 			var id = (string) e.Attribute (android + "id");
 			if (id != null)
 				view.Id = Resources.IdOf ("Id", id.Substring (id.IndexOf ('/') + 1));
-			if (view is Android.Widget.TextView tv && (string) e.Attribute (android + "text") is string text)
-				tv.Text = text;
-			if (view is ViewGroup group)
-				foreach (var child in e.Elements ())
-					group.AddView (Build (child));
 			return view;
 		}
 	}
@@ -339,21 +285,7 @@ namespace Android.Text
 {
 	public interface IEditable : Java.Lang.ICharSequence { }
 
-	public class TextChangedEventArgs : EventArgs
-	{
-		public TextChangedEventArgs (IEnumerable<char> text, int start, int before, int after)
-		{
-			Text = text;
-			Start = start;
-			BeforeCount = before;
-			AfterCount = after;
-		}
-
-		public IEnumerable<char> Text { get; }
-		public int Start { get; }
-		public int BeforeCount { get; }
-		public int AfterCount { get; }
-	}
+	public class TextChangedEventArgs : EventArgs { }
 }
 
 namespace Android.Widget
@@ -377,22 +309,17 @@ namespace Android.Widget
 				var old = text;
 				text = value ?? "";
 				if (old != text)
-					TextChanged?.Invoke (this, new TextChangedEventArgs (text, 0, old.Length, text.Length));
+					TextChanged?.Invoke (this, new TextChangedEventArgs ());
 			}
 		}
 
-		public string Hint { get; set; }
 		public float TextSize { get; set; } = 14;
-		public Color TextColor { get; private set; } = Color.Black;
 		public Typeface Typeface { get; set; }
 		public PaintFlags PaintFlags { get; set; }
-		public bool HorizontallyScrolling { get; private set; }
-		public int RequestedHeight { get; private set; }
 
-		public void SetTextColor (Color color) { TextColor = color; }
-		public void SetHorizontallyScrolling (bool whether) { HorizontallyScrolling = whether; }
-		public void SetHeight (int pixels) { RequestedHeight = pixels; }
-		public void SetTypeface (Typeface tf) { Typeface = tf; }
+		public void SetTextColor (Color color) { }
+		public void SetHorizontallyScrolling (bool whether) { }
+		public void SetHeight (int pixels) { }
 	}
 
 	public partial class EditText : TextView
@@ -405,7 +332,6 @@ namespace Android.Widget
 	public partial class Button : TextView
 	{
 		public Button (Context context) : base (context) { Clickable = true; }
-		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { Clickable = true; }
 		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
@@ -413,25 +339,19 @@ namespace Android.Widget
 	{
 		public sealed class ScaleType : Java.Lang.Object
 		{
-			ScaleType (string name) { Name = name; }
-			public string Name { get; }
-			public static ScaleType FitXy { get; } = new ScaleType ("FIT_XY");
+			ScaleType () { }
+			public static ScaleType FitXy { get; } = new ScaleType ();
 		}
 
 		public ImageView (Context context) : base (context) { }
-		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		public Drawable Drawable { get; private set; }
-		public ScaleType ImageScaleType { get; private set; }
-
-		public void SetImageDrawable (Drawable drawable) { Drawable = drawable; }
-		public void SetScaleType (ScaleType scaleType) { ImageScaleType = scaleType; }
+		public void SetImageDrawable (Drawable drawable) { }
+		public void SetScaleType (ScaleType scaleType) { }
 	}
 
 	public class FrameLayout : ViewGroup
 	{
 		public FrameLayout (Context context) : base (context) { }
-		public FrameLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
@@ -443,15 +363,7 @@ namespace Android.Widget
 		}
 
 		public RelativeLayout (Context context) : base (context) { }
-		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	public class LinearLayout : ViewGroup
-	{
-		public LinearLayout (Context context) : base (context) { }
-		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	public class Toast : Java.Lang.Object

@@ -28,7 +28,7 @@ namespace AndroidHost
 		public Activity Activity { get; private set; }
 
 		/// <summary>How long the device waits for the app to settle after a command (longer than the app's 70 s network timeout).</summary>
-		public TimeSpan Patience { get; set; } = TimeSpan.FromSeconds(75);
+		public TimeSpan Patience { get; } = TimeSpan.FromSeconds(75);
 
 		/// <summary>Starts the activity marked MainLauncher = true, as Android does when the app's icon is tapped.</summary>
 		public static AndroidDevice Start()

@@ -169,7 +169,6 @@ namespace Xamarin.Forms.Platform.Android
 				SetNativeControl(new AEditText(Context));
 				Control.TextChanged += (s, a) => ((IElementController)Element).SetValueFromRenderer(Entry.TextProperty, Control.Text);
 			}
-			Control.Hint = Element.Placeholder;
 			Control.Text = Element.Text;
 		}
 
@@ -178,8 +177,6 @@ namespace Xamarin.Forms.Platform.Android
 			base.OnElementPropertyChanged(sender, e);
 			if (e.PropertyName == Entry.TextProperty.PropertyName)
 				Control.Text = Element.Text;
-			else if (e.PropertyName == Entry.PlaceholderProperty.PropertyName)
-				Control.Hint = Element.Placeholder;
 		}
 	}
 
