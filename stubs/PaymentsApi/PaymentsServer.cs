@@ -45,12 +45,6 @@ namespace PaymentsApi
 		public List<OrderRecord> Orders { get; set; } = new List<OrderRecord>();
 	}
 
-	public class Receipt
-	{
-		public long OrderNumber { get; set; }
-		public string EmailAddress { get; set; }
-	}
-
 	/// <summary>
 	/// The parts of the app's Order that the server reads.
 	/// </summary>
@@ -79,11 +73,6 @@ namespace PaymentsApi
 		readonly Dictionary<string, KeyValuePair<string, Merchant>> sessions = new Dictionary<string, KeyValuePair<string, Merchant>>();
 
 		public string BaseUrl { get; }
-
-		/// <summary>
-		/// Every receipt sent, in order.
-		/// </summary>
-		public List<Receipt> Receipts { get; } = new List<Receipt>();
 
 		PaymentsServer(int port, List<Merchant> merchants)
 		{
@@ -208,7 +197,6 @@ namespace PaymentsApi
 					string email = query["emailAddress"];
 					if (string.IsNullOrEmpty(email) || !merchant.Orders.Any(o => o.OrderNumber == number && o.Status == "Paid"))
 						return 404;
-					Receipts.Add(new Receipt { OrderNumber = number, EmailAddress = email });
 					Console.WriteLine($"Receipt for order {number} sent to {email}");
 					return 200;
 			}
