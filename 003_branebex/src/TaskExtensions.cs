@@ -16,9 +16,10 @@ namespace branebex
 		{
 			var finishedTask = await Task.WhenAny(task, Task.Delay(timeout));
 
-			// Only finishing in time counts; a task that faults in time completes without throwing
-			// here.
 			if (finishedTask != task) throw new TimeoutException();
+
+			// A task that faults or is cancelled in time rethrows its own exception here.
+			await task;
 		}
 
 		public static async Task<TResult> TimeoutAfterAsync<TResult>(this Task<TResult> task, TimeSpan timeout)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -9,39 +10,47 @@ using branebex.API;
 using Xamarin.Forms;
 using Xunit;
 
-/// <summary>Controller's failure branches, against a local server that gives one fixed answer.</summary>
-[Collection("Device")]
-public class ControllerTests
+/// <summary>A local server for the API root that answers each request as it is told, and keeps the last body sent.</summary>
+sealed class Answer : IDisposable
 {
-	sealed class Answer : IDisposable
-	{
-		readonly HttpListener listener = new HttpListener();
-		public int Requests;
+	readonly HttpListener listener = new HttpListener();
+	public int Requests;
+	public string Body;
 
-		public Answer(int status, string body)
-		{
-			var probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			Config.kAPIRoot = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
-			probe.Stop();
-			listener.Prefixes.Add(Config.kAPIRoot);
-			listener.Start();
-			Task.Run(async () => {
-				while (true) {
-					HttpListenerContext context;
-					try { context = await listener.GetContextAsync(); }
-					catch (Exception) { return; }
-					Interlocked.Increment(ref Requests);
+	public Answer(int status, string body) : this(request => (status, body)) { }
+
+	public Answer(Func<HttpListenerRequest, (int status, string body)> answer)
+	{
+		var probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		Config.kAPIRoot = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+		probe.Stop();
+		listener.Prefixes.Add(Config.kAPIRoot);
+		listener.Start();
+		Task.Run(async () => {
+			while (true) {
+				HttpListenerContext context;
+				try { context = await listener.GetContextAsync(); }
+				catch (Exception) { return; }
+				Interlocked.Increment(ref Requests);
+				Body = new StreamReader(context.Request.InputStream).ReadToEnd();
+				_ = Task.Run(() => {
+					var (status, body) = answer(context.Request);
 					context.Response.StatusCode = status;
 					context.Response.OutputStream.Write(Encoding.UTF8.GetBytes(body));
 					context.Response.Close();
-				}
-			});
-		}
-
-		public void Dispose() => listener.Close();
+				});
+			}
+		});
 	}
 
+	public void Dispose() => listener.Close();
+}
+
+/// <summary>Controller's failure branches and request bodies, against a local server.</summary>
+[Collection("Device")]
+public class ControllerTests
+{
 	static Session SignedIn() => new Session { Token = "t", Identity = "i" };
 
 	[Fact]
@@ -56,6 +65,16 @@ public class ControllerTests
 		Assert.False((await Controller.Login("merchant@example.com", "password123")).Success);
 		Controller.Session = null;
 		Assert.Equal(0, server.Requests);
+	}
+
+	[Fact]
+	public async Task Login_sends_a_quote_or_backslash_in_the_credentials_as_part_of_their_values()
+	{
+		using var server = new Answer(401, "");
+		Controller.Session = null;
+		Assert.False((await Controller.Login("o\"neil@example.com", "pass\\word1")).Success);
+		var body = Newtonsoft.Json.Linq.JObject.Parse(server.Body);
+		Assert.Equal(("o\"neil@example.com", "pass\\word1"), ((string)body["Username"], (string)body["Password"]));
 	}
 
 	[Theory]

@@ -57,8 +57,8 @@ public class JobTests
 
 		Assert.Contains("== Receipt ==", phone.Do("sign", "tap Submit"));
 		Assert.Contains("== Receipt ==", phone.Do("back"));
-		Assert.Contains("dialog: Receipt Sent", phone.Do("type E-mail Address jane@example.com", "tap Send Receipt"));
-		Assert.Contains("sent to jane@example.com", phone.Printed.ToString());
+		Assert.Contains("dialog: Receipt Sent", phone.Do("type E-mail Address jane+pay@example.com", "tap Send Receipt"));
+		Assert.Contains("sent to jane+pay@example.com", phone.Printed.ToString());
 
 		screen = phone.Do("answer OK");
 		Assert.Contains("== New Payment ==", screen);

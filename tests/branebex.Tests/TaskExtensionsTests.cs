@@ -15,5 +15,6 @@ public class TaskExtensionsTests
 		var failing = Task.FromException<int>(new InvalidOperationException("boom"));
 		var ex = await Assert.ThrowsAsync<InvalidOperationException>(() => failing.TimeoutAfterAsync(TimeSpan.FromSeconds(5)));
 		Assert.Equal("boom", ex.Message);
+		await Assert.ThrowsAsync<InvalidOperationException>(() => ((Task)failing).TimeoutAfterAsync(TimeSpan.FromSeconds(5)));
 	}
 }

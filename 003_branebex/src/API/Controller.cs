@@ -134,7 +134,10 @@ namespace branebex.API
                 // reported as a success, so it is turned into the same empty result as any other
                 // cancellation.
                 if (token.IsCancellationRequested)
+                {
+                    response.Close();
                     throw new OperationCanceledException(token);
+                }
 
                 return new Response<HttpWebResponse>
                 {
@@ -149,6 +152,7 @@ namespace branebex.API
             catch (WebException ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex);
+                isTimeOut = ex.Status == WebExceptionStatus.Timeout;
             }
             catch (OperationCanceledException ex)
             {
@@ -185,9 +189,9 @@ namespace branebex.API
             if (Session != null)
                 return new Response<Boolean>();
 
-            // Username and password are placed into the JSON text as they are, so a quote or
-            // backslash in either changes the body that is sent.
-            Response<Session> response = await Post<Session>("login", "", $"{{\"Username\":\"{username}\",\"Password\":\"{password}\",\"DeviceId\":\"IPHONE5\"}}");
+            // The serializer escapes username and password, so a quote or backslash in either
+            // stays part of its value.
+            Response<Session> response = await Post<Session>("login", "", Newtonsoft.Json.JsonConvert.SerializeObject(new { Username = username, Password = password, DeviceId = "IPHONE5" }));
             Session session = response.Value;
 
             if (session == null)
@@ -255,7 +259,7 @@ namespace branebex.API
         {
             // The body is a JSON empty string literal (two quote characters), so the request still
             // carries non-empty content for the signature and the POST write.
-            Response<Boolean> response = await Post($"invoice", $"orderNumber={orderNumber}&emailAddress={emailAddress}", $"\"\"");
+            Response<Boolean> response = await Post($"invoice", $"orderNumber={orderNumber}&emailAddress={Uri.EscapeDataString(emailAddress)}", $"\"\"");
             return response;
         }
 
@@ -342,6 +346,10 @@ namespace branebex.API
                     Value = false,
                 };
             }
+
+            // Nothing is read from the body, so the response is closed at once to free its
+            // connection; the status was already copied by Request.
+            webResponse.Close();
 
             if (response.HttpStatusCode != HttpStatusCode.OK)
             {
@@ -448,6 +456,10 @@ namespace branebex.API
                     Value = false,
                 };
             }
+
+            // Nothing is read from the body, so the response is closed at once to free its
+            // connection; the status was already copied by Request.
+            webResponse.Close();
 
             if (response.HttpStatusCode != HttpStatusCode.OK)
             {
