@@ -15,6 +15,8 @@ namespace branebex
 		LabelCustomFont declinedAmountLabel;
 		LabelCustomFont refundedAmountLabel;
 		PieChart pieChart;
+		// Counts the report requests, so only the answer to the latest one is shown.
+		int reportRequests;
 
 		/// <summary>
 		/// Does nothing until datasource has been assigned from outside the page.
@@ -357,9 +359,8 @@ namespace branebex
 		}
 
 		/// <summary>
-		/// Reports for the picker's display text, not its index. Each branch compares against fixed
-		/// English labels, so if Strings.Get returns other text for the picker items, fromDate
-		/// stays null and that null is what goes to API.Controller.Report.
+		/// Reports for the picker's display text, not its index. Each branch compares against the
+		/// same localized labels that fill the picker.
 		/// </summary>
 		private async void UpdateReport(string timePeriod) {
 
@@ -369,7 +370,7 @@ namespace branebex
 			// local time, so near midnight the end date can differ from the local calendar day.
 			var nowString = now.ToUniversalTime().ToString ("MM/dd/yyyy");
 
-			if (timePeriod == "Past Week") {
+			if (timePeriod == Strings.Get("kReportsDateRangePastWeek")) {
 				// Past Week, Past Month and Past Year are fixed day counts (7, 30 and 365) back
 				// from now, not calendar periods. For example, on 15 March, Past Month starts on
 				// 14 February.
@@ -377,27 +378,30 @@ namespace branebex
 				var datestring = dateWeek.ToUniversalTime().ToString ("MM/dd/yyyy");
 				fromDate = datestring;
 
-			}else if (timePeriod == "Past Month") {
+			}else if (timePeriod == Strings.Get("kReportsDateRangePastMonth")) {
 				var dateMonth = DateTime.Now.Subtract(TimeSpan.FromDays(30));
 				var datestring = dateMonth.ToUniversalTime().ToString ("MM/dd/yyyy");
 				fromDate = datestring;
 
 			}
-			else if (timePeriod == "Past Year") {
+			else if (timePeriod == Strings.Get("kReportsDateRangePastYear")) {
 				var dateYear = DateTime.Now.Subtract(TimeSpan.FromDays(365));
 				var datestring = dateYear.ToUniversalTime().ToString ("MM/dd/yyyy");
 				fromDate = datestring;
 
 			}
-			else if (timePeriod == "All Time") {
+			else if (timePeriod == Strings.Get("kReportsDateRangeAllTime")) {
 				// All Time is a fixed start date, not an open range, so anything before it is left
 				// out of the totals.
 				fromDate = "01/01/2010";
 			}
 				
 			// The call is awaited on an async void handler, so changing the picker quickly can
-			// start several requests. Whichever one finishes last sets the labels and chart.
+			// start several requests. Only the one started last sets the labels and chart.
+			var request = ++reportRequests;
 			var response = await API.Controller.Report (fromDate, nowString);
+			if (request != reportRequests)
+				return;
 			if (!response.Success) {
 				if(response.DidTimeOut)
 				{

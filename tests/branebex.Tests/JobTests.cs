@@ -1,6 +1,11 @@
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using branebex;
 using branebex.API;
+using branebex.Android;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xunit;
 
 /// <summary>One test a job of the app, each from the launcher activity through the device and the payments stand-in.</summary>
@@ -140,6 +145,16 @@ public class JobTests
 		Assert.Contains("label: $462.50", screen);
 		Assert.Contains("label: Paid\n  label: 3\n  label: Declined\n  label: 2\n  label: Refunded\n  label: 1", screen.Replace("\r", ""));
 		Assert.Contains("pie chart: arc -90+180 #FF20B55F, arc 90+60 #FFFF7519, arc 150+120 #FFE80033, \"50%\", \"17%\", \"33%\"", screen);
+		// A late answer for a range picked earlier does not replace the figures of the range picked after it.
+		var picker = (Picker)typeof(ReportsPage).GetField("dateRangePicker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(phone.Device.Page);
+		using var late = new Answer(request => {
+			bool allTime = request.QueryString["min"] == "01/01/2010";
+			if (!allTime)
+				Thread.Sleep(1000);
+			return (200, allTime ? "{\"Total\":2}" : "{\"Total\":1}");
+		});
+		phone.Device.Main.Send(_ => picker.SelectedIndex = 1, null);
+		Assert.Contains("label: $2.00", phone.Do("pick All Time"));
 	}
 
 	[Fact]
