@@ -101,8 +101,9 @@ namespace branebex
 
 		void OnDismiss()
 		{
-			// Mutes recognition before the modal closes, so no step keeps capturing after cancel.
-			VoiceCapturePage.VoiceRecognition.SuspendRecognition();
+			// Stops the listening started in the constructor before the modal closes, so no step
+			// keeps capturing after cancel.
+			VoiceCapturePage.VoiceRecognition.StopListening();
 			Navigation.PopModalAsync ();
 		}
 
@@ -227,7 +228,7 @@ namespace branebex
 				if (!String.IsNullOrEmpty(expiryMonth)) {
 					// Convert.ToUInt32 throws on text that is not a whole non-negative number.
 					UInt32 temptm = Convert.ToUInt32(expiryMonth);
-					if (temptm > 0 || temptm < 13) {
+					if (temptm > 0 && temptm < 13) {
 						em = temptm;
 					}
 				}
@@ -235,7 +236,7 @@ namespace branebex
 				// Expiry year
 				if (!String.IsNullOrEmpty(expiryYear)) {
 					UInt32 tempey = Convert.ToUInt32(expiryYear);
-					if (tempey > 2013 && tempey < 2099) {
+					if (tempey > 2013 && tempey <= 2099) {
 						ey = tempey;
 					}
 				}
@@ -325,9 +326,8 @@ namespace branebex
 			{
 				return false;
 			} else {
-				// int.Parse throws on non-numeric input. Only 1 to 12 is accepted.
-				testval = int.Parse (cardNumber);
-				if (testval < 1 || testval > 12) {
+				// Non-numeric input fails. Only 1 to 12 is accepted.
+				if (!int.TryParse (cardNumber, out testval) || testval < 1 || testval > 12) {
 					return false;
 				} else {
 					return true;
@@ -345,9 +345,8 @@ namespace branebex
 				return false;
 			} else {
 				// Only a four-digit year from 2014 to 2099 is accepted. A two-digit year such as
-				// 25 fails.
-				testval = int.Parse (cardNumber);
-				if (testval < 2014 || testval > 2099) {
+				// 25 fails, and so does non-numeric input.
+				if (!int.TryParse (cardNumber, out testval) || testval < 2014 || testval > 2099) {
 					return false;
 				} else {
 					return true;

@@ -31,8 +31,8 @@ public class VoiceCaptureTests
 		Assert.False(page.ValidateCCN("00000000000000000"));
 		Assert.False(page.ValidateCCN(""));
 
-		Assert.Equal(new[] { false, true, true, false, false }, new[] { "0", "1", "12", "13", "" }.Select(page.ValidateMonth));
-		Assert.Equal(new[] { false, true, true, false, false }, new[] { "2013", "2014", "2099", "2100", "31" }.Select(page.ValidateYear));
+		Assert.Equal(new[] { false, true, true, false, false, false }, new[] { "0", "1", "12", "13", "", "May" }.Select(page.ValidateMonth));
+		Assert.Equal(new[] { false, true, true, false, false, false }, new[] { "2013", "2014", "2099", "2100", "31", "2000 abc" }.Select(page.ValidateYear));
 		Assert.Equal(new[] { false, true, true, false, false }, new[] { "12", "123", "1234", "12345", null }.Select(page.ValidateCVV));
 	}
 
@@ -48,9 +48,11 @@ public class VoiceCaptureTests
 		var screen = phone.Do(Next, "say 13", Finish);
 		Assert.Contains("entry \"\": 13\n", screen.Replace("\r", ""));
 		Assert.Contains("The expiry month must be between 1 and 12.", screen);
+		Assert.Contains("The expiry month must be between 1 and 12.", phone.Do("answer OK", Retry, "say May", Finish));
 		Assert.Contains("entry \"\": 010 - October", phone.Do("answer OK", Retry, "say 010", Finish));
 
 		Assert.Contains("That expiry year is not valid.", phone.Do(Next, "say 31", Finish));
+		Assert.Contains("That expiry year is not valid.", phone.Do("answer OK", Retry, "say 2000", Finish));
 		Assert.Contains("entry \"\": 2031", phone.Do("answer OK", Retry, "say 2000 31", Finish));
 
 		Assert.Contains("The security code must have 3 or 4 digits.", phone.Do(Next, "say 12", Finish));

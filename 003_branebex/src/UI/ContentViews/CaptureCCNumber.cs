@@ -740,14 +740,16 @@ namespace branebex.UI.ContentViews
 			{
 				// For the expiry year only: if the hypothesis contains "2000", that text is
 				// removed and the rest is parsed as a number and added to 2000, so "2000" plus
-				// "19" becomes 2019. Convert.ToUInt32 throws if the remainder is not a plain
-				// non-negative integer. When the hypothesis contains no "2000", it is appended
-				// unchanged.
+				// "19" becomes 2019, and "2000" alone stays 2000. When the rest is not a plain
+				// non-negative integer, or the hypothesis contains no "2000", it is appended
+				// unchanged, for the year check to judge.
 				int start = hypothesis.IndexOf("2000");
 				if (start >= 0)
 				{
-					hypothesis = hypothesis.Replace("2000", "");
-					hypothesis = (2000 + System.Convert.ToUInt32(hypothesis)).ToString();
+					uint rest;
+					string remainder = hypothesis.Replace("2000", "");
+					if (UInt32.TryParse(remainder, out rest) || String.IsNullOrWhiteSpace(remainder))
+						hypothesis = (2000 + rest).ToString();
 				}
 			}
 			// Hypotheses are appended, not replaced, so several utterances build up one value, for
