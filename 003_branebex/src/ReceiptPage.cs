@@ -162,8 +162,8 @@ namespace branebex
 					sendReceiptButton.disableButtonWithBackground ();
 				}
 			};
-			// An emptied e-mail box changes nothing here, so a previously valid address stays held
-			// and the button keeps its state.
+			// An emptied e-mail box drops the held address and disables the button, as an invalid
+			// one does.
 			emailTxt.TextChanged += (sender, args) => {
 				var email = emailTxt.Text.Trim ();
 				if (email.Length > 0) {
@@ -183,6 +183,9 @@ namespace branebex
 						_emailTxt = null;
 						sendReceiptButton.disableButtonWithBackground ();
 					}
+				} else {
+					_emailTxt = null;
+					sendReceiptButton.disableButtonWithBackground ();
 				}
 			};
 

@@ -211,11 +211,10 @@ namespace branebex
 				// instead of two animated transitions; restore must follow both pops or later
 				// pages stay unanimated.
 				DependencyService.Get<IAppExtensions>().disablePagePopAnimations();
-				// Two modal pops close this settings page and the modal beneath it. The calls are
-				// not awaited, so the second pop and the animation restore run before the first
-				// pop finishes.
-				Navigation.PopModalAsync();
-				Navigation.PopModalAsync();
+				// Two modal pops close this settings page and the modal beneath it, one after the
+				// other, before the animations are restored.
+				await Navigation.PopModalAsync();
+				await Navigation.PopModalAsync();
 				DependencyService.Get<IAppExtensions>().restorePagePopAnimations();
 			};
 			logOutStackLayout.Children.Add(signOutButton);

@@ -132,7 +132,7 @@ namespace branebex
 			{
 				// An empty field is flagged red, focused, and explained in an alert, and no
 				// request is sent.
-				if (_usernameTxt == null || _usernameTxt.Text == null)
+				if (_usernameTxt == null || String.IsNullOrWhiteSpace(_usernameTxt.Text))
 				{
 					_usernameTxt.BackgroundColor = Color.Red;
 					_usernameTxt.Focus();
@@ -370,9 +370,8 @@ namespace branebex
 				_passwordTxt.Focus();
 			}
 
-			// The button stays disabled on every appearance until the next text change runs
-			// isLoginValid, even if both fields still hold valid text.
-			loginButton.disable ();
+			// The button is enabled on every appearance by the same rule as on a text change.
+			isLoginValid ();
 		}
 
 		void Entry_TextChanged(object sender, TextChangedEventArgs args)

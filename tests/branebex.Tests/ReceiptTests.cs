@@ -5,7 +5,7 @@ using Xunit;
 public class ReceiptTests
 {
 	[Fact]
-	public void Send_is_enabled_only_with_a_name_and_a_valid_email_and_an_emptied_email_keeps_the_last_valid_one()
+	public void Send_is_enabled_only_with_a_name_and_a_valid_email_and_an_emptied_email_disables_it()
 	{
 		using var phone = new Phone();
 		phone.Keys("250");
@@ -18,9 +18,9 @@ public class ReceiptTests
 		Assert.Contains("button [Send Receipt]\n", phone.Do("type E-mail Address Jane.Doe@Example.COM").Replace("\r", ""));
 		Assert.Contains("button [Send Receipt] (disabled)", phone.Do("type Name"));
 		Assert.Contains("button [Send Receipt]\n", phone.Do("type Name J").Replace("\r", ""));
-		Assert.Contains("button [Send Receipt]\n", phone.Do("type E-mail Address").Replace("\r", ""));
+		Assert.Contains("button [Send Receipt] (disabled)", phone.Do("type E-mail Address"));
 
-		phone.Do("tap Send Receipt");
+		phone.Do("type E-mail Address Jane.Doe@Example.COM", "tap Send Receipt");
 		Assert.Contains("sent to Jane.Doe@Example.COM\n", phone.Printed.ToString().Replace("\r", ""));
 	}
 }
