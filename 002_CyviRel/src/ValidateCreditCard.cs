@@ -104,14 +104,17 @@ namespace CyviRel {
 		{
 			if (id_main_arrayLjava_lang_String_ == IntPtr.Zero)
 				id_main_arrayLjava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "main", "([Ljava/lang/String;)V");
-			// The array is copied into a new Java array. After the call its elements are copied
-			// back into p0, so changes made on the Java side reach the caller. The copy back and
-			// the release happen only for a non-null array.
+			// The array is copied into a new Java array. After the call, even one that throws, its
+			// elements are copied back into p0, so changes made on the Java side reach the caller.
+			// The copy back and the release happen only for a non-null array.
 			IntPtr native_p0 = JNIEnv.NewArray (p0);
-			JNIEnv.CallStaticVoidMethod  (class_ref, id_main_arrayLjava_lang_String_, new JValue (native_p0));
-			if (p0 != null) {
-				JNIEnv.CopyArray (native_p0, p0);
-				JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_main_arrayLjava_lang_String_, new JValue (native_p0));
+			} finally {
+				if (p0 != null) {
+					JNIEnv.CopyArray (native_p0, p0);
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
 			}
 		}
 

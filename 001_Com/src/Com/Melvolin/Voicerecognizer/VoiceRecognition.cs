@@ -130,25 +130,30 @@ namespace Com.Melvolin.Voicerecognizer
             // The key is turned into a Java string before either branch, because both the start
             // and finish steps need the same reference in their argument list.
             IntPtr nativeKey = JNIEnv.NewString(apkey);
-
-            if (GetType() != typeof(VoiceRecognition))
+            try
             {
-                // For a managed subclass, the Java peer is created from the subclass's own Java
-                // type so that its overrides are reachable from Java. The string is passed as the
-                // raw local reference made above.
-                SetHandle(JNIEnv.StartCreateInstance(GetType(), ContextKeySignature, CtorArgs(context, nativeKey)), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance(Handle, ContextKeySignature, CtorArgs(context, nativeKey));
-                // The key's local reference is released only after FinishCreateInstance has run.
-                // Deleting it earlier would leave the finishing step with a dead reference.
-                JNIEnv.DeleteLocalRef(nativeKey);
-                return;
-            }
+                if (GetType() != typeof(VoiceRecognition))
+                {
+                    // For a managed subclass, the Java peer is created from the subclass's own Java
+                    // type so that its overrides are reachable from Java. The string is passed as
+                    // the raw local reference made above.
+                    SetHandle(JNIEnv.StartCreateInstance(GetType(), ContextKeySignature, CtorArgs(context, nativeKey)), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance(Handle, ContextKeySignature, CtorArgs(context, nativeKey));
+                    return;
+                }
 
-            if (id_ctor_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
-                id_ctor_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetMethodID(class_ref, "<init>", ContextKeySignature);
-            SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, CtorArgs(context, nativeKey)), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, CtorArgs(context, nativeKey));
-            JNIEnv.DeleteLocalRef(nativeKey);
+                if (id_ctor_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
+                    id_ctor_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetMethodID(class_ref, "<init>", ContextKeySignature);
+                SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, CtorArgs(context, nativeKey)), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_, CtorArgs(context, nativeKey));
+            }
+            finally
+            {
+                // The key's local reference is released only after FinishCreateInstance has run,
+                // or after the Java constructor threw. Deleting it earlier would leave the
+                // finishing step with a dead reference.
+                JNIEnv.DeleteLocalRef(nativeKey);
+            }
         }
 
         /// <summary>
@@ -443,18 +448,24 @@ namespace Com.Melvolin.Voicerecognizer
             // The managed bytes are copied into a new Java array for the call, and the Java array
             // is copied back after the call returns.
             IntPtr nativeBuffer = JNIEnv.NewArray(buffer);
-            JValue[] args = new JValue[] { new JValue(nativeBuffer) };
-            if (GetType() == ThresholdType)
-                JNIEnv.CallVoidMethod(Handle, id_onBufferReceived_arrayB, args);
-            else
-                JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "onBufferReceived", "([B)V"), args);
-
-            if (buffer != null)
+            try
             {
-                // Whatever the Java method wrote into the array is copied back into the caller's
-                // managed buffer before the local reference is dropped.
-                JNIEnv.CopyArray(nativeBuffer, buffer);
-                JNIEnv.DeleteLocalRef(nativeBuffer);
+                JValue[] args = new JValue[] { new JValue(nativeBuffer) };
+                if (GetType() == ThresholdType)
+                    JNIEnv.CallVoidMethod(Handle, id_onBufferReceived_arrayB, args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "onBufferReceived", "([B)V"), args);
+            }
+            finally
+            {
+                if (buffer != null)
+                {
+                    // Whatever the Java method wrote into the array is copied back into the
+                    // caller's managed buffer before the local reference is dropped, even when
+                    // the call throws.
+                    JNIEnv.CopyArray(nativeBuffer, buffer);
+                    JNIEnv.DeleteLocalRef(nativeBuffer);
+                }
             }
         }
 
