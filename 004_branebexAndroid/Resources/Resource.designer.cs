@@ -1,8 +1,7 @@
 #pragma warning disable 1591
-// The resource ids of the app's Resources folder, as the Android build generates them. The ids
-// the code names by number keep those numbers: MainActivity inflates 2130903071 (customLayout)
-// and finds 2131427405 (info) in it; 2130837717 and 2130837721 are the empty and the default up
-// indicators; the other drawables the code names by number are listed under what it uses them for.
+// The resource ids of the app's Resources folder, as the Android build generates them. The code
+// names each by its name here: MainActivity inflates customLayout and finds info in it;
+// Icon_Android_Empty and Icon_Android16 are the empty and the default up indicators.
 
 [assembly: global::Android.Runtime.ResourceDesignerAttribute("branebex.Android.Resource", IsApplication = true)]
 

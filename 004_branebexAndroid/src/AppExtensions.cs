@@ -114,16 +114,19 @@ namespace branebex.Android
             popupWindow.Text = message;
             alert.SetView(popupView);
 
-            // A button is added only for a non-empty label; with neither, the dialog offers no
-            // button and the returned task is completed only by one of these handlers.
+            // A button is added only for a non-empty label; the returned task is completed by one
+            // of these handlers, or with false when the dialog is cancelled by back or a tap
+            // outside it.
             if (yesBtn != "" && yesBtn != null)
                 alert.SetPositiveButton(yesBtn, (senderAlert, args) => { tcs.SetResult(true); });
             if (noBtn != "" && noBtn != null)
                 alert.SetNegativeButton(noBtn, (senderAlert, args) => { tcs.SetResult(false); });
+            var dialog = alert.Create();
+            dialog.CancelEvent += (senderAlert, args) => { tcs.TrySetResult(false); };
 
             // Show runs on the UI thread so callers off that thread can still open the dialog; the
-            // task completes later, when a button is pressed.
-            RunOnUiThread(() => { alert.Show(); });
+            // task completes later, when a button is pressed or the dialog is cancelled.
+            RunOnUiThread(() => { dialog.Show(); });
             return tcs.Task;
         }
 

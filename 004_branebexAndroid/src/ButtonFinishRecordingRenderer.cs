@@ -32,7 +32,7 @@ namespace branebex.Android
 
 				btn.SetPadding (0, 0, 0, 0);
 				btn.Typeface = t;
-				btn.SetBackgroundResource (2130837601);
+				btn.SetBackgroundResource (Resource.Drawable.ButtonFinishRecording);
 			}
 		}
 	}

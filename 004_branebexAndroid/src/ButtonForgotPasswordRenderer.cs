@@ -1,9 +1,10 @@
+using branebex;
 using branebex.Android;
 using Android.Graphics;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
-[assembly: ExportRenderer (typeof(Button), typeof( ButtonForgotPasswordRenderer ))]
+[assembly: ExportRenderer (typeof(ButtonForgotPassword), typeof( ButtonForgotPasswordRenderer ))]
 namespace branebex.Android{
 	public class ButtonForgotPasswordRenderer : Xamarin.Forms.Platform.Android.ButtonRenderer {
 		protected override void OnElementChanged (ElementChangedEventArgs<Button> e) {

@@ -35,7 +35,7 @@ namespace branebex.Android
 
 				btn.SetPadding (0, 0, 0, 0);
 				btn.Typeface = t;
-				btn.SetBackgroundResource (2130837600);
+				btn.SetBackgroundResource (Resource.Drawable.ButtonRecordVoice);
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace branebex.Android
 			Typeface t = Typeface.CreateFromAsset(Forms.Context.Assets, "Spinnaker-Regular.ttf");
 			this.btn.Typeface = t;
 			this.btn.SetPadding (0, 0, 0, 0);
-			btn.SetBackgroundResource (2130837600);
+			btn.SetBackgroundResource (Resource.Drawable.ButtonRecordVoice);
 		}
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace branebex.Android
 			Typeface t = Typeface.CreateFromAsset(Forms.Context.Assets, "Spinnaker-Regular.ttf");
 			this.btn.Typeface = t;
 			this.btn.SetPadding (0, 0, 0, 0);
-			btn.SetBackgroundResource (2130837602);
+			btn.SetBackgroundResource (Resource.Drawable.ButtonRecordVoiceLastStep);
 		}
 	}
 }

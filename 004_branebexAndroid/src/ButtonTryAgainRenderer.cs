@@ -33,7 +33,7 @@ namespace branebex.Android
 
 				btn.SetPadding (0, 0, 0, 0);
 				btn.Typeface = t;
-				btn.SetBackgroundResource (2130837718);
+				btn.SetBackgroundResource (Resource.Drawable.ButtonTryAgain);
 			}
 		}
 	}

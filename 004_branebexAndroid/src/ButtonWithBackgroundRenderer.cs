@@ -29,9 +29,9 @@ namespace branebex.Android
                 _thisButton = (ButtonWithBackground)Element;
                 _thisButton.Datasource = this;
                 btn = Control;
-                // This is the same drawable the disable methods use; 2130837599 is the one the
-                // enable methods use.
-                btn.SetBackgroundResource(2130837598);
+                // This is the same drawable the disable methods use; ButtonWithBackgroundEnabled is
+                // the one the enable methods use.
+                btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundDisabled);
                 Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
                 btn.Typeface = font;
 
@@ -57,7 +57,7 @@ namespace branebex.Android
             _thisButton.BackgroundColor = Xamarin.Forms.Color.Transparent;
             _thisButton.BorderColor = UI.Color.AppButtonEnabledGreen.ToFormsColor();
             _thisButton.TextColor = Xamarin.Forms.Color.White;
-            btn.SetBackgroundResource(2130837599);
+            btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundEnabled);
             Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
             btn.Typeface = font;
         }
@@ -77,7 +77,7 @@ namespace branebex.Android
             _thisButton.BackgroundColor = Xamarin.Forms.Color.Transparent;
             _thisButton.BorderColor = UI.Color.AppButtonDisabledGreen.ToFormsColor();
             _thisButton.TextColor = UI.Color.AppButtonDisabledGreen.ToFormsColor();
-            btn.SetBackgroundResource(2130837598);
+            btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundDisabled);
             Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
             btn.Typeface = font;
 
@@ -93,7 +93,7 @@ namespace branebex.Android
             _thisButton.BackgroundColor = Xamarin.Forms.Color.Transparent;
             _thisButton.BorderColor = UI.Color.AppButtonEnabledGreen.ToFormsColor();
             _thisButton.TextColor = Xamarin.Forms.Color.White;
-            btn.SetBackgroundResource(2130837599);
+            btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundEnabled);
             Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
             btn.Typeface = font;
         }
@@ -108,7 +108,7 @@ namespace branebex.Android
             _thisButton.BackgroundColor = Xamarin.Forms.Color.Transparent;
             _thisButton.BorderColor = UI.Color.AppButtonDisabledGreen.ToFormsColor();
             _thisButton.TextColor = UI.Color.AppButtonDisabledGreen.ToFormsColor();
-            btn.SetBackgroundResource(2130837598);
+            btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundDisabled);
             Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
             btn.Typeface = font;
         }

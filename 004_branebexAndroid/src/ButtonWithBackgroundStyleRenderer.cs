@@ -28,7 +28,7 @@ namespace branebex.Android
                 _thisButton = (ButtonWithBackgroundStyle)Element;
                 _thisButton.Datasource = this;
                 btn = Control;
-                btn.SetBackgroundResource(2130837598);
+                btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundDisabled);
                 Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
                 btn.Typeface = font;
 
@@ -50,7 +50,7 @@ namespace branebex.Android
             _thisButton.BackgroundColor = Xamarin.Forms.Color.Transparent;
             _thisButton.BorderColor = UI.Color.AppButtonEnabledGreen.ToFormsColor();
             _thisButton.TextColor = Xamarin.Forms.Color.White;
-            btn.SetBackgroundResource(2130837599);
+            btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundEnabled);
             Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
             btn.Typeface = font;
         }
@@ -70,7 +70,7 @@ namespace branebex.Android
             _thisButton.BackgroundColor = Xamarin.Forms.Color.Transparent;
             _thisButton.BorderColor = UI.Color.AppButtonDisabledGreen.ToFormsColor();
             _thisButton.TextColor = UI.Color.AppButtonDisabledGreen.ToFormsColor();
-            btn.SetBackgroundResource(2130837598);
+            btn.SetBackgroundResource(Resource.Drawable.ButtonWithBackgroundDisabled);
             Typeface font = Typeface.CreateFromAsset (Xamarin.Forms.Forms.Context.Assets, "Spinnaker-Regular.ttf");
             btn.Typeface = font;
         }

@@ -112,8 +112,8 @@ namespace branebex.Android
 			{
 				LayoutInflater li = LayoutInflater.From(Xamarin.Forms.Forms.Context);
 
-				var view = li.Inflate (2130903071, null);
-				var tv = (TextView)view.FindViewById(2131427405);
+				var view = li.Inflate (Resource.Layout.customLayout, null);
+				var tv = (TextView)view.FindViewById(Resource.Id.info);
 				tv.SetHorizontallyScrolling (false);
 				tv.SetHeight (200);
 				tv.TextAlignment = global::Android.Views.TextAlignment.Center;
@@ -135,7 +135,7 @@ namespace branebex.Android
 					BraneBexApp.CurrentPage = "BraneBexPage";
 					// On return to the main page the up indicator switches to the resource used
 					// for the empty state.
-					int defaultIndicatorResId = 2130837717;
+					int defaultIndicatorResId = Resource.Drawable.Icon_Android_Empty;
 					(Xamarin.Forms.Forms.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (defaultIndicatorResId);
 
 				});
@@ -171,8 +171,8 @@ namespace branebex.Android
 			{
 				LayoutInflater li = LayoutInflater.From(Xamarin.Forms.Forms.Context);
 
-				var view = li.Inflate (2130903071, null);
-				var tv = (TextView)view.FindViewById(2131427405);
+				var view = li.Inflate (Resource.Layout.customLayout, null);
+				var tv = (TextView)view.FindViewById(Resource.Id.info);
 				tv.SetHorizontallyScrolling (false);
 				tv.SetHeight (200);
 				tv.TextAlignment = global::Android.Views.TextAlignment.Center;
@@ -190,7 +190,7 @@ namespace branebex.Android
 
 						this.dismissPaymentDetailsPage ();
 						BraneBexApp.CurrentPage = "BraneBexPage";
-						int defaultIndicatorResId = 2130837717;
+						int defaultIndicatorResId = Resource.Drawable.Icon_Android_Empty;
 						this.ActionBar.SetHomeAsUpIndicator (defaultIndicatorResId);
 
 					});

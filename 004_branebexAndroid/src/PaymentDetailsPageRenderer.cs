@@ -13,8 +13,8 @@ namespace branebex.Android
     /// </summary>
     internal class PaymentDetailsPageRenderer : Xamarin.Forms.Platform.Android.PageRenderer, PaymentDetailsPageDatasource
     {
-        int defaultIndicatorResId = 2130837721;
-		int emptyIndicatorResId = 2130837717;
+        int defaultIndicatorResId = Resource.Drawable.Icon_Android16;
+		int emptyIndicatorResId = Resource.Drawable.Icon_Android_Empty;
 
         /// <summary>
         /// Assumes the hosting Context is an AndroidActivity with an ActionBar. Otherwise the

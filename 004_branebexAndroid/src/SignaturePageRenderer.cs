@@ -12,8 +12,8 @@ namespace branebex.Android
 {
     public class SignaturePageRenderer : Xamarin.Forms.Platform.Android.PageRenderer, SignaturePageDatasource
     {
-        private Int32 defaultIndicatorResId = 2130837721;
-		public Int32 emptyIndicatorResId = 2130837717;
+        private Int32 defaultIndicatorResId = Resource.Drawable.Icon_Android16;
+		public Int32 emptyIndicatorResId = Resource.Drawable.Icon_Android_Empty;
 
         protected override void OnElementChanged (ElementChangedEventArgs<Page> e) {
             base.OnElementChanged (e);
@@ -51,14 +51,14 @@ namespace branebex.Android
         }
 
         /// <summary>
-        /// show selects drawable 2130837592; otherwise 2130837716 is used.
+        /// show selects drawable HomeIcon; otherwise HomeIconHidden is used.
         /// </summary>
         public void setHomeIcon (Boolean show) {
             if (show) {
-                int showResId = 2130837592;
+                int showResId = Resource.Drawable.HomeIcon;
                 (Context as AndroidActivity).ActionBar.SetIcon(showResId);
             } else {
-                int hideResId = 2130837716;
+                int hideResId = Resource.Drawable.HomeIconHidden;
                 (Context as AndroidActivity).ActionBar.SetIcon(hideResId);
             }
         }

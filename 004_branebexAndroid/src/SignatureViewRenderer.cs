@@ -75,11 +75,20 @@ namespace branebex.Android
                 SetNativeControl(layout);
 
                 // Strokes are detected by polling Points every 200 ms. System.Timers.Timer raises
-                // Elapsed on a thread-pool thread, so onPointsChanged runs off the UI thread.
+                // Elapsed on a thread-pool thread, so the check is handed to the UI thread, which
+                // alone reads the pad and _isClear and notifies the element.
                 _timer = new System.Timers.Timer(200);
-                _timer.Elapsed += OnTimerElapsed;
+                _timer.Elapsed += (o, e) => Device.BeginInvokeOnMainThread(() => OnTimerElapsed(o, e));
                 _timer.Start();
             }        
+        }
+
+        // The timer is released with the renderer, so it no longer fires or keeps the renderer alive.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _timer != null)
+                _timer.Dispose();
+            base.Dispose(disposing);
         }
 
         public void clearSignature()

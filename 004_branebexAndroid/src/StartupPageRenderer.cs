@@ -41,7 +41,7 @@ namespace branebex.Android
             var newPage = e.NewElement as StartUpPage;
             // Hides the navigation bar on the start page.
             NavigationPage.SetHasNavigationBar(newPage, false);
-            int defaultResId = 2130837721;
+            int defaultResId = Resource.Drawable.Icon_Android16;
             (Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator(defaultResId);
         }
 

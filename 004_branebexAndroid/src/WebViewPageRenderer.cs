@@ -15,11 +15,10 @@ namespace branebex.Android
 	class WebViewPageRenderer : PageRenderer
 	{
 		/// <summary>
-		/// Raw resource IDs are build-generated, so they must be checked again whenever resources
-		/// change.
+		/// The ids come from the generated Resource class, so they follow the resources on every build.
 		/// </summary>
-		int defaultIndicatorResId = 2130837721;
-		int emptyIndicatorResId = 2130837717;
+		int defaultIndicatorResId = Resource.Drawable.Icon_Android16;
+		int emptyIndicatorResId = Resource.Drawable.Icon_Android_Empty;
 
 		protected override void OnElementChanged (ElementChangedEventArgs<Page> e)
 		{

@@ -126,6 +126,15 @@ namespace Android.App
 				Open.Remove (this);
 		}
 
+		public event EventHandler CancelEvent;
+
+		// Back, or a tap outside the dialog: it closes without a button and its cancel handlers run.
+		public void Cancel ()
+		{
+			Dismiss ();
+			CancelEvent?.Invoke (this, EventArgs.Empty);
+		}
+
 		// A tap on the button with this text: the dialog closes and the button's handler runs.
 		public bool Press (string text)
 		{
@@ -155,6 +164,8 @@ namespace Android.App
 				dialog.Buttons.Add (new Button { Text = text, Which = which, Handler = handler });
 				return this;
 			}
+
+			public AlertDialog Create () => dialog;
 
 			public AlertDialog Show ()
 			{

@@ -114,7 +114,13 @@ namespace AndroidHost
 		string Run(string verb, string rest)
 		{
 			var args = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			if (Dialogs().Length > 0 && (verb == "tap" || verb == "type" || verb == "pick" || verb == "back" || verb == "up"))
+			if (verb == "back" && Dialogs().LastOrDefault() is AlertDialog open)
+			{
+				// As on Android, back cancels the dialog on top.
+				open.Cancel();
+				return null;
+			}
+			if (Dialogs().Length > 0 && (verb == "tap" || verb == "type" || verb == "pick" || verb == "up"))
 				return "a dialog is open: answer it first";
 			switch (verb)
 			{

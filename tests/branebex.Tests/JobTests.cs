@@ -17,6 +17,8 @@ public class JobTests
 	{
 		using var phone = new Phone(signedIn: false);
 		Assert.Contains("button [Sign In]", phone.Do("show"));
+		Assert.Equal(typeof(ButtonForgotPasswordRenderer), Registrar.Registered.GetHandlerType(typeof(ButtonForgotPassword)));
+		Assert.Equal(typeof(ButtonFontRenderer), Registrar.Registered.GetHandlerType(typeof(Button)));
 
 		Assert.Contains("web page: https://example.com/contoso-pay/privacy", phone.Do("tap Sign In", "tap Privacy Policy"));
 		Assert.Contains("web page: https://example.com/contoso-pay/terms", phone.Do("back", "tap Terms of Use"));
@@ -84,7 +86,8 @@ public class JobTests
 		Assert.Equal(("5555555555554444", 3, 31, 321), (order.CreditCard.Number, order.CreditCard.ExpirationMonth, order.CreditCard.ExpirationYear, order.CreditCard.CVV));
 
 		Assert.Contains("dialog: Thank You", phone.Do("sign", "tap Submit", "tap No Receipt"));
-		var screen = phone.Do("answer OK");
+		// Back closes the alert as its button does.
+		var screen = phone.Do("back");
 		Assert.Contains("label: $0.00", screen);
 		Assert.Contains("tabs: *[Payment] [Reports]", screen);
 		Assert.DoesNotContain("Receipt for order", phone.Printed.ToString());
@@ -145,6 +148,7 @@ public class JobTests
 		Assert.Contains("label: $462.50", screen);
 		Assert.Contains("label: Paid\n  label: 3\n  label: Declined\n  label: 2\n  label: Refunded\n  label: 1", screen.Replace("\r", ""));
 		Assert.Contains("pie chart: arc -90+180 #FF20B55F, arc 90+60 #FFFF7519, arc 150+120 #FFE80033, \"50%\", \"17%\", \"33%\"", screen);
+
 		// A late answer for a range picked earlier does not replace the figures of the range picked after it.
 		var picker = (Picker)typeof(ReportsPage).GetField("dateRangePicker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(phone.Device.Page);
 		using var late = new Answer(request => {

@@ -22,9 +22,8 @@ namespace branebex
             // Applied on every element change, not only the first.
             if(Control != null) {
                 var button = Control;
-                // Assignment replaces all paint flags with the underline flag alone, clearing any
-                // flags set before.
-                button.PaintFlags = PaintFlags.UnderlineText;
+                // The underline flag is added to the flags already set, such as anti-aliasing.
+                button.PaintFlags |= PaintFlags.UnderlineText;
                 button.SetPadding(0,0,0,0);
                 var font = Typeface.CreateFromAsset (Context.Assets, "Spinnaker-Regular.ttf");
 

@@ -76,7 +76,7 @@ namespace Xamarin.Forms.Platform.Android
 			if (args.Accept != null)
 				builder.SetPositiveButton(args.Accept, (s, e) => args.SetResult(true));
 			builder.SetNegativeButton(args.Cancel, (s, e) => args.SetResult(false));
-			builder.Show();
+			builder.Show().CancelEvent += (s, e) => args.SetResult(false);
 		}
 
 		void Watch(Page page)
@@ -210,7 +210,20 @@ namespace Xamarin.Forms.Platform.Android
 			var modal = _modals[_modals.Count - 1];
 			_modals.RemoveAt(_modals.Count - 1);
 			Invalidate();
+			Device.BeginInvokeOnMainThread(() => Release(modal));
 			return Task.FromResult(modal);
+		}
+
+		/// <summary>Once a popped page is off the screen, its elements' renderers are disposed.</summary>
+		static void Release(Element element)
+		{
+			foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+				Release(child);
+			if (element is VisualElement visual && s_renderers.TryGetValue(visual, out var renderer))
+			{
+				s_renderers.Remove(visual);
+				(renderer as IDisposable)?.Dispose();
+			}
 		}
 
 		public Task PushAsync(Page page) => PushAsync(page, true);
