@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android's AndroidActivity and Platform: one activity shows a
-// page, keeps the modal stack, gives each element of the shown page its registered renderer and
-// shows alerts as Android dialogs.
+// page, keeps the modal stack, gives each element of the shown page its registered renderer (and
+// disposes those of a popped page) and shows alerts as Android dialogs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
