@@ -61,6 +61,11 @@ namespace Android.App
 		public void PerformCreate (Bundle savedInstanceState) { OnCreate (savedInstanceState); }
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
+
+		// What the system does when the activity ends: runs its OnDestroy.
+		public void PerformDestroy () { OnDestroy (); }
+
+		protected virtual void OnDestroy () { }
 		public virtual void OnBackPressed () { Finish (); }
 		public virtual void Finish () { IsFinishing = true; }
 		public virtual bool OnOptionsItemSelected (IMenuItem item) { return false; }

@@ -69,6 +69,7 @@ namespace AndroidHost
 		/// <summary>Switches the phone off: its main thread ends and is no longer the app's.</summary>
 		public void Dispose()
 		{
+			Main.Send(_ => Activity.PerformDestroy(), null);
 			if (Android.App.Application.SynchronizationContext == Main)
 				Android.App.Application.SynchronizationContext = null;
 			Main.Stop();
@@ -103,8 +104,10 @@ namespace AndroidHost
 					Main.Crashes.Add(e);
 				note = "app error: " + e;
 			}
+			// A person takes a moment after a stroke; the pad's listeners poll it on a timer, whose
+			// ticks a busy machine can delay.
 			if (verb == "sign")
-				System.Threading.Thread.Sleep(400);
+				System.Threading.Thread.Sleep(1000);
 			WaitIdle();
 			string screen = null;
 			Main.Send(_ => screen = Screen(), null);

@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android's AndroidActivity and Platform: one activity shows a
 // page, keeps the modal stack, gives each element of the shown page its registered renderer (and
-// disposes those of a popped page) and shows alerts as Android dialogs.
+// disposes those of a popped page, and all when the activity ends) and shows alerts as Android dialogs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +17,12 @@ namespace Xamarin.Forms.Platform.Android
 		public void SetPage(Page page)
 		{
 			Platform = new Platform(this, page);
+		}
+
+		protected override void OnDestroy()
+		{
+			Platform?.Dispose();
+			base.OnDestroy();
 		}
 
 		public override void OnBackPressed()
@@ -212,6 +218,14 @@ namespace Xamarin.Forms.Platform.Android
 			Invalidate();
 			Device.BeginInvokeOnMainThread(() => Release(modal));
 			return Task.FromResult(modal);
+		}
+
+		/// <summary>As when the activity is destroyed: the renderers of every page are disposed.</summary>
+		public void Dispose()
+		{
+			foreach (var modal in _modals)
+				Release(modal);
+			Release(_root);
 		}
 
 		/// <summary>Once a popped page is off the screen, its elements' renderers are disposed.</summary>
