@@ -1,4 +1,4 @@
-// Stands in for the payments API that 003's API/Controller talks to: sign-in, signed calls, profiles,
+// Stands in for the payments API that branebex's API/Controller talks to: sign-in, signed calls, profiles,
 // orders, reports and receipts, answered from the merchants in seed.json and kept in memory.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stands in for the payments API that 003's API/Controller talks to: starts the server from the command line.
+// Stands in for the payments API that branebex's API/Controller talks to: starts the server from the command line.
 using System;
 using System.Threading;
 
