@@ -64,10 +64,10 @@ namespace branebex
 
 			// Visibility and running state are both bound to the view model's IsBusy, so the
 			// indicator shows only while it is busy.
-			var activityIndicatorStackLayout = new ActivityIndicator { Color = UI.Color.DarkBlue.ToFormsColor(), IsEnabled = true }; 
-			activityIndicatorStackLayout.SetBinding (ActivityIndicator.IsVisibleProperty, "IsBusy"); 
-			activityIndicatorStackLayout.SetBinding (ActivityIndicator.IsRunningProperty, "IsBusy");
-			mainStackLayout.Children.Add (activityIndicatorStackLayout);
+			var activityIndicator = new ActivityIndicator { Color = UI.Color.DarkBlue.ToFormsColor(), IsEnabled = true }; 
+			activityIndicator.SetBinding (ActivityIndicator.IsVisibleProperty, "IsBusy"); 
+			activityIndicator.SetBinding (ActivityIndicator.IsRunningProperty, "IsBusy");
+			mainStackLayout.Children.Add (activityIndicator);
 
 			//Make This Stack the Same Size as the Overall Form
 			var keypadRelatedStack = new StackLayout { Orientation = StackOrientation.Horizontal, Padding = new Thickness(0,0,0,0) };
@@ -117,59 +117,59 @@ namespace branebex
 			var fontSizeForKeypad = 28;
 
 			//First Row Keypad:
-			var rowOnePad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var oneKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var oneButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "1", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowOnePad.Children.Add(oneButton);
+			oneKeyCell.Children.Add(oneButton);
 
-			var rowTwoPad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var twoKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var twoButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "2", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowTwoPad.Children.Add(twoButton);
+			twoKeyCell.Children.Add(twoButton);
 
-			var rowThreePad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var threeKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var threeButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "3", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowThreePad.Children.Add(threeButton);
+			threeKeyCell.Children.Add(threeButton);
 
 			//Second Row Keypad
-			var rowFourPad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var fourKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var fourButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "4", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowFourPad.Children.Add(fourButton);
+			fourKeyCell.Children.Add(fourButton);
 
-			var rowFivePad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var fiveKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var fiveButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "5", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowFivePad.Children.Add(fiveButton);
+			fiveKeyCell.Children.Add(fiveButton);
 
-			var rowSixPad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var sixKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var sixButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "6", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowSixPad.Children.Add(sixButton);
+			sixKeyCell.Children.Add(sixButton);
 
 			//Third Row Keypad
-			var rowSevenPad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var sevenKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var sevenButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "7", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowSevenPad.Children.Add(sevenButton);
+			sevenKeyCell.Children.Add(sevenButton);
 
-			var rowEightPad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var eightKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var eightButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "8", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowEightPad.Children.Add(eightButton);
+			eightKeyCell.Children.Add(eightButton);
 
-			var rowNinePad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
+			var nineKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};
 			var nineButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "9", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowNinePad.Children.Add(nineButton);
+			nineKeyCell.Children.Add(nineButton);
 
-			var rowLastPad = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};	
+			var zeroKeyCell = new StackLayout {Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0), BackgroundColor = Color.White, Spacing = 0};	
 			var zeroButton = new ButtonDigits {BackgroundColor = Color.White,
 				TextColor = UI.Color.AppGray.ToFormsColor(),Text = "0", Font = Device.OnPlatform<Font> (Font.OfSize ("Lato",fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad), Font.SystemFontOfSize(fontSizeForKeypad)), HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand, BorderWidth = 0, BorderRadius  = 0};
-			rowLastPad.Children.Add(zeroButton);
+			zeroKeyCell.Children.Add(zeroButton);
 
-			var ButtonDel = new ButtonCustomFont { Image = "icon_keyboard_delete.png", HorizontalOptions = LayoutOptions.CenterAndExpand, BackgroundColor = Color.Transparent, Text = "", BorderWidth = 0, BorderColor = Color.Transparent};
+			var deleteButton = new ButtonCustomFont { Image = "icon_keyboard_delete.png", HorizontalOptions = LayoutOptions.CenterAndExpand, BackgroundColor = Color.Transparent, Text = "", BorderWidth = 0, BorderColor = Color.Transparent};
 
 			oneButton.Clicked += (sender, args) => TypeIn(1);
 			twoButton.Clicked += (sender, args) => TypeIn(2);
@@ -182,7 +182,7 @@ namespace branebex
 			nineButton.Clicked += (sender, args) => TypeIn(9);
 			zeroButton.Clicked += (sender, args) => TypeIn(0);
 			// Index 10 is the delete signal for TypeIn, kept outside the digit range 0–9.
-			ButtonDel.Clicked += (sender, args) => TypeIn(10);
+			deleteButton.Clicked += (sender, args) => TypeIn(10);
 
 			//Add the Main Keypad Wrapper
 			var keypadWrapper = new Grid {BackgroundColor = UI.Color.AppLightGray.ToFormsColor(), HorizontalOptions = LayoutOptions.FillAndExpand, VerticalOptions = LayoutOptions.FillAndExpand, Padding = new Thickness (0, 1,0,1), MinimumHeightRequest = 120,RowSpacing = 1, ColumnSpacing = 1,
@@ -201,17 +201,17 @@ namespace branebex
 				}};
 			// The grid is 3 columns by 4 rows. Zero sits in the middle of the last row, delete
 			// sits to its right, and the bottom-left cell stays empty.
-			keypadWrapper.Children.Add(rowOnePad, 0,0);
-			keypadWrapper.Children.Add(rowTwoPad, 1,0);
-			keypadWrapper.Children.Add(rowThreePad, 2,0);
-			keypadWrapper.Children.Add(rowFourPad, 0,1);
-			keypadWrapper.Children.Add(rowFivePad, 1,1);
-			keypadWrapper.Children.Add(rowSixPad, 2,1);
-			keypadWrapper.Children.Add(rowSevenPad, 0,2);
-			keypadWrapper.Children.Add(rowEightPad, 1,2);
-			keypadWrapper.Children.Add(rowNinePad, 2,2);
-			keypadWrapper.Children.Add(rowLastPad, 1,3);
-			keypadWrapper.Children.Add(ButtonDel, 2,3);
+			keypadWrapper.Children.Add(oneKeyCell, 0,0);
+			keypadWrapper.Children.Add(twoKeyCell, 1,0);
+			keypadWrapper.Children.Add(threeKeyCell, 2,0);
+			keypadWrapper.Children.Add(fourKeyCell, 0,1);
+			keypadWrapper.Children.Add(fiveKeyCell, 1,1);
+			keypadWrapper.Children.Add(sixKeyCell, 2,1);
+			keypadWrapper.Children.Add(sevenKeyCell, 0,2);
+			keypadWrapper.Children.Add(eightKeyCell, 1,2);
+			keypadWrapper.Children.Add(nineKeyCell, 2,2);
+			keypadWrapper.Children.Add(zeroKeyCell, 1,3);
+			keypadWrapper.Children.Add(deleteButton, 2,3);
 			mainStackLayout.Children.Add (keypadWrapper);
 
 			//Third Section

@@ -44,13 +44,14 @@ namespace branebex
 				BackgroundColor = Color.FromRgb (249, 249, 249),
 			};
 
-			// Receipt image
-			var receiptImageView = new StackLayout {
+			// Divider between sending and finishing without a receipt, added below the send controls
+			var dividerStack = new StackLayout {
 				Orientation = StackOrientation.Vertical,
 				Padding = new Thickness (0, 10, 0, 10),
 				BackgroundColor = Color.Transparent,
 			};
 
+			// Receipt image
 			var receiptImage = new Image {
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				VerticalOptions = LayoutOptions.CenterAndExpand,
@@ -120,16 +121,16 @@ namespace branebex
 				WidthRequest = 300,
 				Placeholder = Strings.Get ("kReceiptEmailPlaceholder"),
 			};
-			var signatureEntryHolder = new StackLayout {
+			var entryHolder = new StackLayout {
 				Orientation = StackOrientation.Vertical,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				VerticalOptions = LayoutOptions.FillAndExpand,
 				Padding = new Thickness (0, 30, 0, 10), 
 				Spacing = 15
 			};
-			signatureEntryHolder.Children.Add (nameTxt);
-			signatureEntryHolder.Children.Add (emailTxt);
-			layout.Children.Add (signatureEntryHolder);
+			entryHolder.Children.Add (nameTxt);
+			entryHolder.Children.Add (emailTxt);
+			layout.Children.Add (entryHolder);
 
 			// Buttons
 			var sendReceiptButton = new ButtonWithBackground () {
@@ -284,11 +285,9 @@ namespace branebex
 
 			layout.Children.Add (sendReceiptButton);
 			layout.Children.Add (loadingIndicator);
-			// Added after the send controls, this holds only the thin divider line between sending
-			// and finishing without a receipt; the receipt image itself sits at the top.
-			layout.Children.Add (receiptImageView);
+			layout.Children.Add (dividerStack);
 
-			receiptImageView.Children.Add (new BoxView {
+			dividerStack.Children.Add (new BoxView {
 				Color = UI.Color.AppGrayBorder.ToFormsColor (), 
 				HorizontalOptions = LayoutOptions.Center, 
 				VerticalOptions = LayoutOptions.Center, 

@@ -42,7 +42,7 @@ namespace branebex
 
 			Title = Strings.Get("kReportsTitle");
 
-			var c = new ScrollView {
+			var scrollView = new ScrollView {
 				VerticalOptions = LayoutOptions.FillAndExpand
 			};
 
@@ -124,7 +124,7 @@ namespace branebex
 			dateRangePicker.Items.Add (Strings.Get("kReportsDateRangePastYear"));
 			dateRangePicker.Items.Add (Strings.Get("kReportsDateRangeAllTime"));
 
-			var container2 = new StackLayout {
+			var dateRangeStack = new StackLayout {
 				Orientation = StackOrientation.Horizontal,
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				BackgroundColor = Color.White,
@@ -141,7 +141,7 @@ namespace branebex
 				Spacing = 0
 			};
 
-			var label4 = new LabelCustomFont { 
+			var dateRangeLabel = new LabelCustomFont { 
 				Font = Device.OnPlatform (Xamarin.Forms.Font.OfSize ("Spinnaker", 14), Xamarin.Forms.Font.OfSize ("Spinnaker", 14), Xamarin.Forms.Font.OfSize ("Spinnaker", 14)),
 				HorizontalOptions = LayoutOptions.FillAndExpand, 
 				VerticalOptions = LayoutOptions.Center,  
@@ -151,12 +151,12 @@ namespace branebex
 				BackgroundColor= Color.White, 
 			};
 
-			labelstack.Children.Add (label4);
+			labelstack.Children.Add (dateRangeLabel);
 
-			container2.Children.Add (labelstack);
-			container2.Children.Add (dateRangePicker);
+			dateRangeStack.Children.Add (labelstack);
+			dateRangeStack.Children.Add (dateRangePicker);
 
-			header.Children.Add (container2);
+			header.Children.Add (dateRangeStack);
 
 
 			header.Children.Add (new BoxView { Color = branebex.UI.Color.AppGrayBorder.ToFormsColor (),
@@ -164,7 +164,7 @@ namespace branebex
 				VerticalOptions = LayoutOptions.End, 
 				HeightRequest = 0.5 });
 
-			var label1 = new LabelCustomFont {
+			var totalTitleLabel = new LabelCustomFont {
 				TextColor = branebex.UI.Color.AppBlue.ToFormsColor (),
 				BackgroundColor= Color.Transparent,
 				HorizontalOptions= LayoutOptions.Center,
@@ -175,7 +175,7 @@ namespace branebex
 				Font = Device.OnPlatform (Xamarin.Forms.Font.OfSize ("Spinnaker", 13), Xamarin.Forms.Font.OfSize ("Spinnaker", 13), Xamarin.Forms.Font.OfSize ("Spinnaker", 13)),
 			};
 
-			totalStack.Children.Add (label1);
+			totalStack.Children.Add (totalTitleLabel);
 
 			totalStack.Children.Add (new BoxView { Color = branebex.UI.Color.AppGrayBorderLight.ToFormsColor (),
 				HorizontalOptions = LayoutOptions.Center, 
@@ -235,8 +235,7 @@ namespace branebex
 			LabelCustomFont paidLabel = new LabelCustomFont{TextColor = branebex.UI.Color.AppLegendText.ToFormsColor(), BackgroundColor= branebex.UI.Color.AppLegendGreenLight.ToFormsColor(), WidthRequest = 220, YAlign=TextAlignment.Center,HeightRequest=legendHeight, Text = Strings.Get("kReportsPaidTitle"), Font = Device.OnPlatform (Xamarin.Forms.Font.OfSize ("Spinnaker", 15), Xamarin.Forms.Font.OfSize ("Spinnaker", 15), Xamarin.Forms.Font.OfSize ("Spinnaker", 15))};
 			paidAmountLabel = new LabelCustomFont{TextColor = branebex.UI.Color.AppLegendText.ToFormsColor(), BackgroundColor= branebex.UI.Color.AppLegendGreenLight.ToFormsColor(), XAlign=TextAlignment.Center, YAlign=TextAlignment.Center, HorizontalOptions = LayoutOptions.FillAndExpand, HeightRequest=legendHeight, Text = "0", Font = Device.OnPlatform (Xamarin.Forms.Font.OfSize ("Lato-Black", 15), Xamarin.Forms.Font.OfSize ("Lato-Black", 15), Xamarin.Forms.Font.OfSize ("Lato-Black", 15))};
 
-			// Despite its name, this square uses the green legend colour and marks the paid row.
-			var blueDot = new BoxView {Color = branebex.UI.Color.AppLegendGreen.ToFormsColor(), 
+			var greenDot = new BoxView {Color = branebex.UI.Color.AppLegendGreen.ToFormsColor(), 
 				HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center,
 				WidthRequest = squareWidth,
 				HeightRequest = legendHeight};
@@ -279,7 +278,7 @@ namespace branebex
 						Padding = new Thickness(0,0,0,0),
 						HeightRequest = legendHeight,
 						Spacing = 0,
-						Children = {blueDot,paidLabel,paidAmountLabel}},
+						Children = {greenDot,paidLabel,paidAmountLabel}},
 					new StackLayout{
 						Orientation = StackOrientation.Horizontal,
 						VerticalOptions = LayoutOptions.FillAndExpand, 
@@ -303,7 +302,7 @@ namespace branebex
 				dateRangePicker.WidthRequest = 300;
 				dateRangePicker.HeightRequest = 42;
 				labelstack.HorizontalOptions = LayoutOptions.StartAndExpand;
-				container2.HorizontalOptions = LayoutOptions.FillAndExpand;
+				dateRangeStack.HorizontalOptions = LayoutOptions.FillAndExpand;
 				totalStack.VerticalOptions = LayoutOptions.FillAndExpand;
 				rangeStack.VerticalOptions = LayoutOptions.FillAndExpand;
 				chartStack.VerticalOptions = LayoutOptions.FillAndExpand;
@@ -321,9 +320,9 @@ namespace branebex
 			content.Children.Add (header);
 			content.Children.Add (rangeStack);
 
-			c.Content = content;
+			scrollView.Content = content;
 
-			this.Content = c;	
+			this.Content = scrollView;	
 
 			// Setting the index raises SelectedIndexChanged, and so loads the first report as soon
 			// as the page is built. This must stay after the handler is attached and after the
@@ -375,19 +374,16 @@ namespace branebex
 				// from now, not calendar periods. For example, on 15 March, Past Month starts on
 				// 14 February.
 				var dateWeek = DateTime.Now.Subtract(TimeSpan.FromDays(7));
-				var datestring = dateWeek.ToUniversalTime().ToString ("MM/dd/yyyy");
-				fromDate = datestring;
+				fromDate = dateWeek.ToUniversalTime().ToString ("MM/dd/yyyy");
 
 			}else if (timePeriod == Strings.Get("kReportsDateRangePastMonth")) {
 				var dateMonth = DateTime.Now.Subtract(TimeSpan.FromDays(30));
-				var datestring = dateMonth.ToUniversalTime().ToString ("MM/dd/yyyy");
-				fromDate = datestring;
+				fromDate = dateMonth.ToUniversalTime().ToString ("MM/dd/yyyy");
 
 			}
 			else if (timePeriod == Strings.Get("kReportsDateRangePastYear")) {
 				var dateYear = DateTime.Now.Subtract(TimeSpan.FromDays(365));
-				var datestring = dateYear.ToUniversalTime().ToString ("MM/dd/yyyy");
-				fromDate = datestring;
+				fromDate = dateYear.ToUniversalTime().ToString ("MM/dd/yyyy");
 
 			}
 			else if (timePeriod == Strings.Get("kReportsDateRangeAllTime")) {
@@ -430,9 +426,9 @@ namespace branebex
 					float rPerT = 0;
 					// With no transactions all three slices stay 0, which avoids dividing by zero.
 					if (total > 0) {
-						pPerT = (float)report.Paid / total;
-						dPerT = (float)report.Declined / total;
-						rPerT = (float)report.Refunded / total;
+						pPerT = report.Paid / total;
+						dPerT = report.Declined / total;
+						rPerT = report.Refunded / total;
 					}
 
 					// The slice index order is paid, refunded, declined, unlike the legend, which

@@ -206,7 +206,7 @@ namespace branebex
 			mainLayout.Children.Add(loginbuttonInner);
 
 
-			ButtonCustomFont TermsClickableText = new ButtonCustomFont
+			ButtonCustomFont termsNoticeText = new ButtonCustomFont
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				Text = Strings.Get("kSignInTermsNotice"),
@@ -216,7 +216,7 @@ namespace branebex
 				TextColor = Color.Gray,
 				BackgroundColor = Color.Transparent,
 			};
-			TermsClickableText.Clicked += async (object sender, EventArgs e) => {
+			termsNoticeText.Clicked += async (object sender, EventArgs e) => {
 				Page termsPage;
 
 				termsPage = new WebViewPage (Strings.Get("kTermsOfUseWebPageTitle"), Strings.Get("kTermsOfUseURL"));
@@ -224,7 +224,7 @@ namespace branebex
 				await Navigation.PushModalAsync (new NavigationPage (termsPage));
 			};
 
-			ButtonCustomFont TermsClickableText2 = new ButtonCustomFont
+			ButtonCustomFont readOurText = new ButtonCustomFont
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				VerticalOptions = LayoutOptions.Start,
@@ -235,7 +235,7 @@ namespace branebex
 				BackgroundColor = Color.Transparent
 			};
 
-			ButtonCustomFont TermsClickableText3 = new ButtonCustomFont
+			ButtonCustomFont andText = new ButtonCustomFont
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				VerticalOptions = LayoutOptions.Start,
@@ -246,7 +246,7 @@ namespace branebex
 				TextColor = Color.Gray,
 				BackgroundColor = Color.Transparent
 			};
-			ButtonUnderlined TermsClickableText4 = new ButtonUnderlined
+			ButtonUnderlined privacyPolicyLink = new ButtonUnderlined
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				Text = Strings.Get("kSignInTermsNotice4"),
@@ -255,7 +255,7 @@ namespace branebex
 				TextColor = UI.Color.AppGray.ToFormsColor (),
 				BackgroundColor = Color.Transparent,
 			};
-			ButtonUnderlined TermsClickableText5 = new ButtonUnderlined
+			ButtonUnderlined termsOfUseLink = new ButtonUnderlined
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				Text = Strings.Get("kSignInTermsNotice5"),
@@ -264,7 +264,7 @@ namespace branebex
 				TextColor = UI.Color.AppGray.ToFormsColor (),
 				BackgroundColor = Color.Transparent
 			};
-			ButtonCustomFont TermsClickableText6 = new ButtonCustomFont
+			ButtonCustomFont periodText = new ButtonCustomFont
 			{
 				HorizontalOptions = LayoutOptions.Center,
 				HeightRequest = 15,
@@ -278,14 +278,14 @@ namespace branebex
 			// This underlined link opens the privacy policy; the next one and the top notice both
 			// open the terms of use. Each is wrapped in a NavigationPage so the web page gets a
 			// navigation bar while shown modally.
-			TermsClickableText4.Clicked += async (object sender, EventArgs e) => {
-				Page termsPage;
-				termsPage = new WebViewPage(Strings.Get("kPrivacyPolicyWebPageTitle"), Strings.Get("kPrivacyPolicyURL"));
+			privacyPolicyLink.Clicked += async (object sender, EventArgs e) => {
+				Page privacyPage;
+				privacyPage = new WebViewPage(Strings.Get("kPrivacyPolicyWebPageTitle"), Strings.Get("kPrivacyPolicyURL"));
 
-				await Navigation.PushModalAsync (new NavigationPage (termsPage));
+				await Navigation.PushModalAsync (new NavigationPage (privacyPage));
 			};
 
-			TermsClickableText5.Clicked += async (object sender, EventArgs e) => {
+			termsOfUseLink.Clicked += async (object sender, EventArgs e) => {
 				Page termsPage;
 
 				termsPage = new WebViewPage (Strings.Get("kTermsOfUseWebPageTitle"), Strings.Get("kTermsOfUseURL"));
@@ -317,14 +317,14 @@ namespace branebex
 							VerticalOptions = LayoutOptions.FillAndExpand,
 							Padding = new Thickness (0, 4, 0, 7),
 							Spacing = 0,
-						Children = { TermsClickableText }},
+						Children = { termsNoticeText }},
 						new StackLayout {
 							Orientation = StackOrientation.Horizontal,
 							VerticalOptions = LayoutOptions.FillAndExpand,
 							HorizontalOptions = LayoutOptions.Center,
 							Padding = new Thickness (0, 0, 0, 0),
 							Spacing = 0,
-						Children = { TermsClickableText2, TermsClickableText4, TermsClickableText3, TermsClickableText5, TermsClickableText6}}}}, 0, 0);
+						Children = { readOurText, privacyPolicyLink, andText, termsOfUseLink, periodText}}}}, 0, 0);
 
 			mainLayout.Children.Add(termsLayout);
 

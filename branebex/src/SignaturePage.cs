@@ -42,7 +42,7 @@ namespace branebex
             _order = order;
             Title = Strings.Get("kSignatureTitle");
 
-            var buttonsStackLayout = new StackLayout
+            var pageLayout = new StackLayout
             {
                 Orientation = StackOrientation.Vertical,
                 Padding = new Thickness(5,0,5,5),
@@ -50,7 +50,7 @@ namespace branebex
                 BackgroundColor = UI.Color.AppGrayBackground.ToFormsColor()
             };
 
-            var topColorLabel = new LabelCustomFont()
+            var totalTitleLabel = new LabelCustomFont()
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Center,
@@ -60,7 +60,7 @@ namespace branebex
                 Text = Strings.Get("kSettingsTotal"),
                 Font = Device.OnPlatform(Font.OfSize("Lato-Black", 13), Font.OfSize("Lato-Black", 13), Font.OfSize("Lato-Black", 13))
             };
-            var leftLabel = new LabelCustomFont
+            var amountLabel = new LabelCustomFont
             {
                 TextColor = UI.Color.AppGreen.ToFormsColor(),
                 HorizontalOptions = LayoutOptions.Start,
@@ -71,7 +71,7 @@ namespace branebex
                 Text = String.Format("{0:C}", amount),
                 Font = Device.OnPlatform(Font.OfSize("Lato", 23), Font.OfSize("Lato", 23), Font.OfSize("Lato", 23))
             };
-            var rowTwo = new Grid
+            var totalGrid = new Grid
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.Start,
@@ -113,8 +113,8 @@ namespace branebex
                                                                      BackgroundColor = Color.White,
                                                                      Spacing = 5,
                                                                      Children = { 
-                                                                                 topColorLabel,
-                                                                                 leftLabel
+                                                                                 totalTitleLabel,
+                                                                                 amountLabel
                                                                     }
                                                     }
                                                    }
@@ -123,7 +123,7 @@ namespace branebex
                     }
                 }
             };
-            buttonsStackLayout.Children.Add(rowTwo);
+            pageLayout.Children.Add(totalGrid);
 
             // The pad and its host share 525 by 178 as the default size. Keep them in step with
             // the tablet sizes below.
@@ -135,7 +135,7 @@ namespace branebex
                 HeightRequest = 178,
                 Delegate = this
             };
-            var stackLayout = new AbsoluteLayout
+            var sigPadHost = new AbsoluteLayout
             {
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 VerticalOptions = LayoutOptions.End, // bottom of parent layout
@@ -177,14 +177,14 @@ namespace branebex
                             BackgroundColor = Color.White,
                             Children =
                             {
-                                stackLayout
+                                sigPadHost
                             }
                         }
                         , 0, 0
                     }
                 }
             };
-            buttonsStackLayout.Children.Add(signatureGrid);
+            pageLayout.Children.Add(signatureGrid);
 
             var clearSignatureButton = new ButtonDefaultBlue
             {
@@ -367,14 +367,14 @@ namespace branebex
                 clearSignatureButton.WidthRequest = 420;
                 submitSignatureButton.HeightRequest = 66;
                 submitSignatureButton.WidthRequest = 420;
-                stackLayout.HeightRequest = 325;
-                stackLayout.WidthRequest = 915;
+                sigPadHost.HeightRequest = 325;
+                sigPadHost.WidthRequest = 915;
                 sigPad.HeightRequest = 325;
                 sigPad.WidthRequest = 915;
             }
 
-            buttonsStackLayout.Children.Add(bottomBarGrid);
-            Content = buttonsStackLayout;
+            pageLayout.Children.Add(bottomBarGrid);
+            Content = pageLayout;
         }
 
         private void enableSubmitButton()

@@ -39,8 +39,7 @@ namespace branebex
 			using (ct.Register(request.Abort))
 				try
 				{
-					var netStream = default(Stream);
-					netStream = await request.GetRequestStreamAsync();
+					var netStream = await request.GetRequestStreamAsync();
 
 					// Covers cancellation that arrives after the stream has already been obtained.
 					ct.ThrowIfCancellationRequested();
@@ -64,8 +63,7 @@ namespace branebex
 			using (ct.Register(request.Abort))
 				try
 				{
-					var response = default(WebResponse);
-					response = await request.GetResponseAsync();
+					var response = await request.GetResponseAsync();
 
 					ct.ThrowIfCancellationRequested();
 					// The cast assumes the request is HTTP, so the response is an HttpWebResponse.

@@ -211,8 +211,8 @@ namespace branebex
 				string cv = "";
 				// These defaults are used whenever the spoken month or year is empty or falls
 				// outside the checks below.
-				uint em = Convert.ToUInt32(1);
-				uint ey = Convert.ToUInt32(15);
+				uint em = 1;
+				uint ey = 15;
 
 				// CC Number
 				if (!String.IsNullOrEmpty(cardnumber)) {
@@ -227,9 +227,9 @@ namespace branebex
 				// Expiry month
 				if (!String.IsNullOrEmpty(expiryMonth)) {
 					// Convert.ToUInt32 throws on text that is not a whole non-negative number.
-					UInt32 temptm = Convert.ToUInt32(expiryMonth);
-					if (temptm > 0 && temptm < 13) {
-						em = temptm;
+					UInt32 tempem = Convert.ToUInt32(expiryMonth);
+					if (tempem > 0 && tempem < 13) {
+						em = tempem;
 					}
 				}
 
@@ -317,17 +317,17 @@ namespace branebex
 			return sum % 10 == 0;
 		}
 
-		public bool ValidateMonth(string cardNumber)
+		public bool ValidateMonth(string month)
 		{
 			int testval;
 
 			//quick fix
-			if(string.IsNullOrEmpty(cardNumber))
+			if(string.IsNullOrEmpty(month))
 			{
 				return false;
 			} else {
 				// Non-numeric input fails. Only 1 to 12 is accepted.
-				if (!int.TryParse (cardNumber, out testval) || testval < 1 || testval > 12) {
+				if (!int.TryParse (month, out testval) || testval < 1 || testval > 12) {
 					return false;
 				} else {
 					return true;
@@ -335,18 +335,18 @@ namespace branebex
 			}
 		}
 
-		public bool ValidateYear(string cardNumber)
+		public bool ValidateYear(string year)
 		{
 			int testval;
 
 			//quick fix
-			if(string.IsNullOrEmpty(cardNumber))
+			if(string.IsNullOrEmpty(year))
 			{
 				return false;
 			} else {
 				// Only a four-digit year from 2014 to 2099 is accepted. A two-digit year such as
 				// 25 fails, and so does non-numeric input.
-				if (!int.TryParse (cardNumber, out testval) || testval < 2014 || testval > 2099) {
+				if (!int.TryParse (year, out testval) || testval < 2014 || testval > 2099) {
 					return false;
 				} else {
 					return true;
@@ -354,16 +354,16 @@ namespace branebex
 			}
 		}
 
-		public bool ValidateCVV(string cardNumber)
+		public bool ValidateCVV(string cvv)
 		{
 			//quick fix
-			if(string.IsNullOrEmpty(cardNumber))
+			if(string.IsNullOrEmpty(cvv))
 			{
 				return false;
 			}
 
 			// Checks length only, 3 or 4 characters. The characters are not checked to be digits.
-			if (cardNumber.Length < 3 || cardNumber.Length > 4) {
+			if (cvv.Length < 3 || cvv.Length > 4) {
 				return false;
 			}
 

@@ -141,7 +141,7 @@ namespace branebex.API
 
                 return new Response<HttpWebResponse>
                 {
-                    Success = ((int)response.StatusCode == 200),
+                    Success = (response.StatusCode == HttpStatusCode.OK),
                     DidTimeOut = false,
                     HttpStatusCode = response.StatusCode,
                     ErrorMessage = response.StatusDescription,
@@ -259,7 +259,7 @@ namespace branebex.API
         {
             // The body is a JSON empty string literal (two quote characters), so the request still
             // carries non-empty content for the signature and the POST write.
-            Response<Boolean> response = await Post($"invoice", $"orderNumber={orderNumber}&emailAddress={Uri.EscapeDataString(emailAddress)}", $"\"\"");
+            Response<Boolean> response = await Post("invoice", $"orderNumber={orderNumber}&emailAddress={Uri.EscapeDataString(emailAddress)}", "\"\"");
             return response;
         }
 
@@ -286,7 +286,7 @@ namespace branebex.API
 
             // This check repeats the success rule from Request; a 200 with a blank body still
             // counts as a failure below.
-            if ((int)response.HttpStatusCode != 200)
+            if (response.HttpStatusCode != HttpStatusCode.OK)
             {
                 return new Response<T>
                 {
@@ -299,7 +299,7 @@ namespace branebex.API
             }
 
             String result = "";
-            if ((int)response.HttpStatusCode == 200)
+            if (response.HttpStatusCode == HttpStatusCode.OK)
             {
                 using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
                     result = reader.ReadToEnd();
@@ -409,7 +409,7 @@ namespace branebex.API
 
             String result = "";
             // Always true at this point because non-200 responses have already returned.
-            if ((int)response.HttpStatusCode == 200)
+            if (response.HttpStatusCode == HttpStatusCode.OK)
             {
                 using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
                     result = reader.ReadToEnd();

@@ -46,13 +46,13 @@ namespace branebex.UI
 		{
 			// Shifts the 0xRRGGBB value by 16, 8 or 0 bits and masks one byte, so bits above 24
 			// are ignored.
-			Func<int, int> hex2Octal = o => (hex >> o & 0xFF);
+			Func<int, int> hexByte = o => (hex >> o & 0xFF);
 			Color color = default(Color);
 			// Each channel is scaled to 0..1, e.g. 0x0070D5 gives R 0, G 112/255 ≈ 0.439, B
 			// 213/255 ≈ 0.835.
-			color.R = hex2Octal(16) / 255d;
-			color.G = hex2Octal(8) / 255d;
-			color.B = hex2Octal(0) / 255d;
+			color.R = hexByte(16) / 255d;
+			color.G = hexByte(8) / 255d;
+			color.B = hexByte(0) / 255d;
 			return color;
 		}
 
