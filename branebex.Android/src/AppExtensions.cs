@@ -104,14 +104,14 @@ namespace branebex.Android
             var layoutInflater = LayoutInflater.From(Xamarin.Forms.Forms.Context);
             var popupView =  layoutInflater.Inflate(Resource.Layout.customLayout, null);
 
-            var popupWindow = popupView.FindViewById<TextView>(Resource.Id.info);
-            popupWindow.SetHorizontallyScrolling(false);
+            var messageView = popupView.FindViewById<TextView>(Resource.Id.info);
+            messageView.SetHorizontallyScrolling(false);
             // Height is in pixels, so the visible text area varies with screen density.
-            popupWindow.SetHeight(200);
+            messageView.SetHeight(200);
 
             var alert = new global::Android.App.AlertDialog.Builder(Xamarin.Forms.Forms.Context);
             alert.SetTitle(title);
-            popupWindow.Text = message;
+            messageView.Text = message;
             alert.SetView(popupView);
 
             // A button is added only for a non-empty label; the returned task is completed by one

@@ -26,7 +26,7 @@ namespace branebex.Android
 	public class LabelCustomFontRenderer: LabelRenderer
 	{
 		private LabelCustomFont _thisLabel;
-		private TextView nativeEditText;
+		private TextView nativeTextView;
 
 		protected override void OnElementChanged (ElementChangedEventArgs<Label> e)
 		{
@@ -35,7 +35,7 @@ namespace branebex.Android
 			if (Control != null) {
 				_thisLabel = (LabelCustomFont)Element;
 
-				nativeEditText = Control;
+				nativeTextView = Control;
 
 				// FontFamily must name an asset file without its extension, for example
 				// "Lato-Black" for "Lato-Black.ttf".
@@ -44,29 +44,29 @@ namespace branebex.Android
 				var textColor = _thisLabel.TextColor;
 				var font = Typeface.CreateFromAsset (Forms.Context.Assets, fontFile );
 
-				nativeEditText.Typeface = font;
-				nativeEditText.TextSize = fontSize;
-				nativeEditText.SetTextColor (textColor.ToAndroid());
-				nativeEditText.SetPadding(0,0,0,0);
-				nativeEditText.Text = _thisLabel.Text;
+				nativeTextView.Typeface = font;
+				nativeTextView.TextSize = fontSize;
+				nativeTextView.SetTextColor (textColor.ToAndroid());
+				nativeTextView.SetPadding(0,0,0,0);
+				nativeTextView.Text = _thisLabel.Text;
 
-				SetNativeControl (nativeEditText);
+				SetNativeControl (nativeTextView);
 
 				// Comparing with oldText keeps the handler from reacting again to the Text it sets
 				// itself.
-				var oldText = nativeEditText.Text;
-				nativeEditText.TextChanged += (sender, evt)
+				var oldText = nativeTextView.Text;
+				nativeTextView.TextChanged += (sender, evt)
 				=> {
-					if (oldText != nativeEditText.Text) {
-						nativeEditText.Typeface = font;
-						nativeEditText.TextSize = fontSize;
-						nativeEditText.SetTextColor (textColor.ToAndroid());
-						nativeEditText.SetPadding(0,0,0,0);
+					if (oldText != nativeTextView.Text) {
+						nativeTextView.Typeface = font;
+						nativeTextView.TextSize = fontSize;
+						nativeTextView.SetTextColor (textColor.ToAndroid());
+						nativeTextView.SetPadding(0,0,0,0);
 
 						oldText = _thisLabel.Text;
 						// oldText is updated before Text is set, so the TextChanged raised by this
 						// assignment sees no change.
-						nativeEditText.Text = _thisLabel.Text;
+						nativeTextView.Text = _thisLabel.Text;
 					}
 				};
 			}

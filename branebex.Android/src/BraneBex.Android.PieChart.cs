@@ -45,14 +45,14 @@ namespace branebex.Android
 			if (e.OldElement == null) {
 				// Subscribe
 
-				var element = this.Element as PieChart;
+				var element = this.Element;
 				element.Datasource = this;
 
 				_pieChartView = new PieChartView (Context, null);
 				_pieChartView.SetBackgroundColor (global::Android.Graphics.Color.Argb(0, 0, 0, 0));
-				var pieChartView = new global::Android.Widget.RelativeLayout (Context);
-				pieChartView.AddView (_pieChartView);
-				SetNativeControl (pieChartView);
+				var container = new global::Android.Widget.RelativeLayout (Context);
+				container.AddView (_pieChartView);
+				SetNativeControl (container);
 			}
 		}
 	}
@@ -70,7 +70,7 @@ namespace branebex.Android
 			_piePaint.SetStyle (Paint.Style.Fill);
 
 			_textPaint = new Paint (PaintFlags.AntiAlias);
-			_textPaint.Color = (global::Android.Graphics.Color.Rgb (255, 255, 255));
+			_textPaint.Color = global::Android.Graphics.Color.White;
 	
 			var font = Typeface.CreateFromAsset (base.Context.Assets, "Lato-Black.ttf");
 			_textPaint.SetTypeface (font);
@@ -100,7 +100,7 @@ namespace branebex.Android
 			System.Drawing.SizeF offset = new System.Drawing.SizeF (7, 7);
 			// The radius leaves a 7 pixel margin on each side for the gray circle behind it; for a
 			// 200 by 150 view the radius is (150 - 14) / 2 = 68.
-			var radius = (float)Math.Min (Width - 2 * offset.Width, Height - 2 * offset.Height) / 2;
+			var radius = Math.Min (Width - 2 * offset.Width, Height - 2 * offset.Height) / 2;
 
 			var pieRect = new RectF(centerX - radius, centerY - radius, centerX + radius, centerY + radius);
 
@@ -131,7 +131,7 @@ namespace branebex.Android
 				// Multiplying by 2π twice gives an arc well over 360 degrees, which Android draws
 				// as a full circle.
 				float currAngle = (float)(curr * 2 * Math.PI);
-				_piePaint.Color = global::Android.Graphics.Color.Rgb(255, 255,255);
+				_piePaint.Color = global::Android.Graphics.Color.White;
 				canvas.DrawArc(pieRect, toDeg(prevAngle) - 90, toDeg(currAngle - prevAngle), true, _piePaint);
 			}
 			

@@ -39,7 +39,7 @@ namespace branebex.Android
 			{
 				// On touch-down the Forms text is copied back into the native button. Returning
 				// false leaves the event unconsumed, so normal click handling still runs.
-				if (v.Tag as ButtonRenderer is ButtonRenderer renderer && e.Action == MotionEventActions.Down)
+				if (v.Tag is ButtonRenderer renderer && e.Action == MotionEventActions.Down)
 				{
 					renderer.Control.Text = renderer.Element.Text;
 				}

@@ -81,34 +81,34 @@ namespace branebex.Android
 			string kTermsOfUseWebPageTitle = branebex.Strings.Get ("kTermsOfUseWebPageTitle");
 			string kVoiceCaptureTitle = branebex.Strings.Get ("kVoiceCaptureTitle");
 
-			string pName = "";
+			string itemTitle = "";
 
 			// Up-navigation is matched on the page title, so a missing title falls through to the
 			// default handling.
 			if (item.TitleFormatted != null)
 			{
-				pName = item.TitleFormatted.ToString();
+				itemTitle = item.TitleFormatted.ToString();
 			}
 
-			if (kSettingsTitle == pName || 
-				kPrivacyPolicyWebPageTitle == pName ||
-				kTermsOfUseWebPageTitle == pName ||
-				kVoiceCaptureTitle == pName
+			if (kSettingsTitle == itemTitle || 
+				kPrivacyPolicyWebPageTitle == itemTitle ||
+				kTermsOfUseWebPageTitle == itemTitle ||
+				kVoiceCaptureTitle == itemTitle
 			   )
 			{
 				base.OnBackPressed ();
 				return false;
 			}
-			else if (kSignatureTitle == pName)
+			else if (kSignatureTitle == itemTitle)
 			{
 				base.OnBackPressed ();
 				return false;
 			}
-			else if (kReceiptTitle == pName)
+			else if (kReceiptTitle == itemTitle)
 			{
 				return false;
 			}
-			else if (kPaymentDetailsTitle == pName)
+			else if (kPaymentDetailsTitle == itemTitle)
 			{
 				LayoutInflater li = LayoutInflater.From(Xamarin.Forms.Forms.Context);
 
@@ -135,8 +135,8 @@ namespace branebex.Android
 					BraneBexApp.CurrentPage = "BraneBexPage";
 					// On return to the main page the up indicator switches to the resource used
 					// for the empty state.
-					int defaultIndicatorResId = Resource.Drawable.Icon_Android_Empty;
-					(Xamarin.Forms.Forms.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (defaultIndicatorResId);
+					int emptyIndicatorResId = Resource.Drawable.Icon_Android_Empty;
+					(Xamarin.Forms.Forms.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (emptyIndicatorResId);
 
 				});
 
@@ -190,8 +190,8 @@ namespace branebex.Android
 
 						this.dismissPaymentDetailsPage ();
 						BraneBexApp.CurrentPage = "BraneBexPage";
-						int defaultIndicatorResId = Resource.Drawable.Icon_Android_Empty;
-						this.ActionBar.SetHomeAsUpIndicator (defaultIndicatorResId);
+						int emptyIndicatorResId = Resource.Drawable.Icon_Android_Empty;
+						this.ActionBar.SetHomeAsUpIndicator (emptyIndicatorResId);
 
 					});
 
@@ -225,21 +225,21 @@ namespace branebex.Android
             // Null data means the user cancelled the card scan.
             if (data != null)
             {
-                CreditCard scanResult = (CreditCard)data.GetParcelableExtra("io.card.payment.scanResult").JavaCast<CreditCard>();
+                CreditCard scanResult = data.GetParcelableExtra(CardIOActivity.ExtraScanResult).JavaCast<CreditCard>();
 
 				// Never log a raw card number
               	System.Console.WriteLine ("Scanned: " + scanResult.RedactedCardNumber);
 
 				// The page that started the scan is stored beforehand and must be a
 				// payment-details page, or the cast throws.
-				PaymentDetailsPage thisPage = (PaymentDetailsPage)BraneBexApp.PhotoCaptureCurrentPageContext;
+				PaymentDetailsPage paymentDetailsPage = (PaymentDetailsPage)BraneBexApp.PhotoCaptureCurrentPageContext;
 
                 // Card.IO gives the expiry as integers; a negative value would throw when
                 // converted.
                 uint month = System.Convert.ToUInt32(scanResult.ExpiryMonth);
                 uint year = System.Convert.ToUInt32(scanResult.ExpiryYear);
 
-				thisPage.onCardPhotoScanned (scanResult.CardNumber, month, year, scanResult.Cvv);
+				paymentDetailsPage.onCardPhotoScanned (scanResult.CardNumber, month, year, scanResult.Cvv);
 				return;
 			}
 			System.Console.WriteLine ("Scanning Canceled!");

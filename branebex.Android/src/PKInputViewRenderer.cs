@@ -18,7 +18,7 @@ namespace branebex.Android
 	/// </summary>
 	public class PKInputViewRenderer:ViewRenderer<PKInputView, global::Android.Widget.RelativeLayout>, CCDataSource,ICardValidListener
 	{
-		private FieldHolder _cyvirel;
+		private FieldHolder _cardField;
 
 		protected override void OnElementChanged (ElementChangedEventArgs<PKInputView> e)
 		{
@@ -27,15 +27,15 @@ namespace branebex.Android
 			if (e.OldElement == null) {
 				var view = new global::Android.Widget.RelativeLayout (Context);
 
-				var element = this.Element as PKInputView;
+				var element = this.Element;
 				// Registering as datasource lets the shared page push a card into the field
 				// through setCard.
 				element.datasource = this;
 
-				_cyvirel = new FieldHolder (Context);
-				_cyvirel.CardValidListener = this;
+				_cardField = new FieldHolder (Context);
+				_cardField.CardValidListener = this;
 
-				view.AddView (_cyvirel);
+				view.AddView (_cardField);
 
 				SetNativeControl (view);
 			}
@@ -58,7 +58,7 @@ namespace branebex.Android
 				exprMonth = "0" + exprMonth;
 			}
 
-			_cyvirel.SetCard (cardNumber, exprMonth, exprYear, cvv);
+			_cardField.SetCard (cardNumber, exprMonth, exprYear, cvv);
 		}
 
 		/// <summary>
@@ -84,17 +84,17 @@ namespace branebex.Android
 
 				// Empty fields keep their defaults of "" and 0; a non-numeric month or year makes
 				// Convert.ToUInt32 throw.
-				if(_cyvirel.CardNumber.Length>0 || _cyvirel.CardNumber!=""){
-					cardNumber = _cyvirel.CardNumber;
+				if(_cardField.CardNumber.Length>0 || _cardField.CardNumber!=""){
+					cardNumber = _cardField.CardNumber;
 				}
-				if(_cyvirel.ExprMonth.Length>0 || _cyvirel.ExprMonth!=""){
-					expiryMonth =  Convert.ToUInt32( _cyvirel.ExprMonth );
+				if(_cardField.ExprMonth.Length>0 || _cardField.ExprMonth!=""){
+					expiryMonth =  Convert.ToUInt32( _cardField.ExprMonth );
 				}
-				if(_cyvirel.ExprYear.Length>0 || _cyvirel.ExprYear!=""){
-					expiryYear =  Convert.ToUInt32( _cyvirel.ExprYear );
+				if(_cardField.ExprYear.Length>0 || _cardField.ExprYear!=""){
+					expiryYear =  Convert.ToUInt32( _cardField.ExprYear );
 				}
-				if(_cyvirel.CVV.Length>0 || _cyvirel.CVV!=""){
-					cvv = _cyvirel.CVV;
+				if(_cardField.CVV.Length>0 || _cardField.CVV!=""){
+					cvv = _cardField.CVV;
 				}
 
 				// The final true is passed with every report from this field.
@@ -122,17 +122,17 @@ namespace branebex.Android
 				var expiryYear=(UInt32)0;
 				var cvv="";
 
-				if(_cyvirel.CardNumber.Length>0 || _cyvirel.CardNumber!=""){
-					cardNumber = _cyvirel.CardNumber;
+				if(_cardField.CardNumber.Length>0 || _cardField.CardNumber!=""){
+					cardNumber = _cardField.CardNumber;
 				}
-				if(_cyvirel.ExprMonth.Length>0 || _cyvirel.ExprMonth!=""){
-					expiryMonth =  Convert.ToUInt32( _cyvirel.ExprMonth );
+				if(_cardField.ExprMonth.Length>0 || _cardField.ExprMonth!=""){
+					expiryMonth =  Convert.ToUInt32( _cardField.ExprMonth );
 				}
-				if(_cyvirel.ExprYear.Length>0 || _cyvirel.ExprYear!=""){
-					expiryYear =  Convert.ToUInt32( _cyvirel.ExprYear );
+				if(_cardField.ExprYear.Length>0 || _cardField.ExprYear!=""){
+					expiryYear =  Convert.ToUInt32( _cardField.ExprYear );
 				}
-				if(_cyvirel.CVV.Length>0 || _cyvirel.CVV!=""){
-					cvv = _cyvirel.CVV;
+				if(_cardField.CVV.Length>0 || _cardField.CVV!=""){
+					cvv = _cardField.CVV;
 				}
 
 				formPage.updateCCInputData (cardNumber, expiryMonth, expiryYear, cvv,true);

@@ -30,7 +30,7 @@ namespace branebex.Android
 			base.OnElementChanged (e);
 
 			if (e.OldElement == null) {
-				var nativeEditText = (EditText)Control;
+				var nativeEditText = Control;
 				nativeEditText.SetBackgroundDrawable (null);
 				// The Textfield drawable is cast with "as", so if it is not an AnimationDrawable
 				// the background is simply cleared to null.

@@ -67,7 +67,7 @@ namespace branebex.Android
 
                 Signature.SignatureLine.Visibility = ViewStates.Visible;
                 Signature.Caption.Visibility = ViewStates.Visible;
-                Signature.Caption.SetTextColor(global::Android.Graphics.Color.Rgb(255, 255, 255));
+                Signature.Caption.SetTextColor(global::Android.Graphics.Color.White);
                 Signature.BackgroundImageView.Visibility = ViewStates.Gone;
                 // add the canvas to the layout
                 layout.AddView(Signature, new global::Android.Views.ViewGroup.LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent));

@@ -24,11 +24,11 @@ namespace branebex.Android
             DisplayMetrics displayMetrics = base.Context.Resources.DisplayMetrics;
             float width = displayMetrics.WidthPixels / displayMetrics.Xdpi;
             float height = displayMetrics.HeightPixels / displayMetrics.Ydpi;
-            double screenDiagonal = Math.Pow(10, 2);
-            // The aspect ratio is truncated to two decimals, since screenDiagonal is just 100. For
+            double twoDecimalScale = Math.Pow(10, 2);
+            // The aspect ratio is truncated to two decimals, since twoDecimalScale is 100. For
             // example, 10.0 by 5.88 inches gives 1.7006, which becomes 170 and then 1.7, so the
             // flag is set.
-            double ratio = Math.Floor((width / height) * screenDiagonal) / screenDiagonal;
+            double ratio = Math.Floor((width / height) * twoDecimalScale) / twoDecimalScale;
             if (ratio == 0.65 || ratio == 1.7)
             {
                 BraneBexApp.isTablet1610 = true;

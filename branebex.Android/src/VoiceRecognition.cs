@@ -17,7 +17,7 @@ namespace branebex.Android
         /// Back-reference set by the VoiceRecognition constructor. While it is null, scores are
         /// dropped.
         /// </summary>
-        public VoiceRecognition vr;
+        public VoiceRecognition owner;
 
         //MARK: IVoiceRecognitionDelegate
 
@@ -25,9 +25,9 @@ namespace branebex.Android
         {
             // Either link may be null, before the owner is wired or before shared code assigns a
             // delegate. The score is then dropped.
-            if (vr != null && vr.ivrd != null)
+            if (owner != null && owner.sharedDelegate != null)
             {
-                vr.ivrd.RecognitionScore(hypothesis, recognitionScore, utteranceID);
+                owner.sharedDelegate.RecognitionScore(hypothesis, recognitionScore, utteranceID);
             }
         }
 
@@ -103,9 +103,9 @@ namespace branebex.Android
     public class VoiceRecognition: IVoiceRecognition
     {
         private Com.Melvolin.Voicerecognizer.VoiceRecognition _recognizer;
-        private VoiceRecognitionDelegate vrd;
+        private VoiceRecognitionDelegate _nativeDelegate;
 
-        public IVoiceRecognitionDelegate ivrd;
+        public IVoiceRecognitionDelegate sharedDelegate;
 
         /// <summary>
         /// The native delegate exists from construction so that Initialize can attach it
@@ -113,8 +113,8 @@ namespace branebex.Android
         /// </summary>
         public VoiceRecognition()
         {
-            vrd = new VoiceRecognitionDelegate();
-            vrd.vr = this;
+            _nativeDelegate = new VoiceRecognitionDelegate();
+            _nativeDelegate.owner = this;
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace branebex.Android
 
                 if (_recognizer != null)
                 {
-                    _recognizer.Delegate = vrd;
+                    _recognizer.Delegate = _nativeDelegate;
                 }
             }
         }
@@ -193,18 +193,18 @@ namespace branebex.Android
         }
 
         /// <summary>
-        /// Stored in ivrd, which the native delegate reads on each score callback, so a replacement
+        /// Stored in sharedDelegate, which the native delegate reads on each score callback, so a replacement
         /// takes effect from the next score.
         /// </summary>
         public IVoiceRecognitionDelegate Delegate
         {
             get
             {
-                return ivrd;
+                return sharedDelegate;
             }
             set
             {
-                ivrd = value;
+                sharedDelegate = value;
             }
         }
     }

@@ -23,7 +23,7 @@ namespace branebex.Android
 		protected override void OnElementChanged (ElementChangedEventArgs<Page> e)
 		{
 			base.OnElementChanged (e);
-			((global::Android.App.Activity)this.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (this.defaultIndicatorResId);
+			(this.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (this.defaultIndicatorResId);
 		}
 
 		protected override void OnSizeChanged (int w, int h, int oldw, int oldh)
@@ -32,14 +32,14 @@ namespace branebex.Android
 			// Set on every size and measure pass so back handling in the activity treats this page
 			// as the current one.
 			BraneBexApp.CurrentPage = "WebViewPage";
-			((global::Android.App.Activity)this.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (this.defaultIndicatorResId);
+			(this.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (this.defaultIndicatorResId);
 		}
 
 		protected override void OnMeasure (int a, int b)
 		{
 			base.OnMeasure (a, b);
 			BraneBexApp.CurrentPage = "WebViewPage";
-			((global::Android.App.Activity)this.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (this.defaultIndicatorResId);
+			(this.Context as AndroidActivity).ActionBar.SetHomeAsUpIndicator (this.defaultIndicatorResId);
 		}
 	}
 }

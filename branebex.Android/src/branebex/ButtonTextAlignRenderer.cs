@@ -69,7 +69,7 @@ namespace branebex {
             public void OnClick (AView v) {
                 // Acts only when the view's Tag holds this renderer type; otherwise the click is
                 // dropped. Clicked is raised before the text is re-copied.
-                if (v.Tag as ButtonTextAlignRenderer is ButtonTextAlignRenderer renderer) {
+                if (v.Tag is ButtonTextAlignRenderer renderer) {
                     ButtonTextAlign buttonTextAlign = (ButtonTextAlign)renderer.Element;
                     buttonTextAlign.SendClicked();
 
