@@ -221,7 +221,7 @@ namespace CyviRel {
 					id_getName = JNIEnv.GetMethodID (class_ref, "getName", "()Ljava/lang/String;");
 				// Passing TransferLocalRef to GetString releases the Java string's local ref after
 				// the text is converted.
-				string __rm;  __rm = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getName), JniHandleOwnership.TransferLocalRef);
+				string __rm = JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getName), JniHandleOwnership.TransferLocalRef);
 				return __rm;
 			}
 		}

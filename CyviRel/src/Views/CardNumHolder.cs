@@ -193,7 +193,6 @@ namespace CyviRel.Views
 		public virtual unsafe string CardNumberEditText {
 			[Register ("getCardNumberEditText", "()Ljava/lang/String;", "GetGetCardNumberEditTextHandler")]
 			get {
-				const string __id = "getCardNumberEditText.()Ljava/lang/String;";
 				if (id_getCardNumberEditText == IntPtr.Zero)
 					id_getCardNumberEditText = JNIEnv.GetMethodID (class_ref, "getCardNumberEditText", "()Ljava/lang/String;");
 				try {
@@ -205,7 +204,6 @@ namespace CyviRel.Views
 				}
 			}
 			[Register ("setCardNumberEditText", "(Ljava/lang/String;)V", "GetSetCardNumberEditText_Ljava_lang_String_Handler")] set {
-				const string __id = "setCardNumberEditText.(Ljava/lang/String;)V";
 				if (id_setCardNumberEditText_Ljava_lang_String_ == IntPtr.Zero)
 					id_setCardNumberEditText_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setCardNumberEditText", "(Ljava/lang/String;)V");
 				// NewString turns a null value into a null Java reference, so setting null passes
@@ -248,7 +246,6 @@ namespace CyviRel.Views
 		public virtual unsafe bool IsCardNumValid {
 			[Register ("isCardNumValid", "()Z", "GetIsCardNumValidHandler")]
 			get {
-				const string __id = "isCardNumValid.()Z";
 				if (id_isCardNumValid == IntPtr.Zero)
 					id_isCardNumValid = JNIEnv.GetMethodID (class_ref, "isCardNumValid", "()Z");
 				try {
@@ -281,7 +278,6 @@ namespace CyviRel.Views
 		public virtual unsafe float LeftOffset {
 			[Register ("getLeftOffset", "()F", "GetGetLeftOffsetHandler")]
 			get {
-				const string __id = "getLeftOffset.()F";
 				if (id_getLeftOffset == IntPtr.Zero)
 					id_getLeftOffset = JNIEnv.GetMethodID (class_ref, "getLeftOffset", "()F");
 				try {
@@ -314,7 +310,6 @@ namespace CyviRel.Views
 		[Register ("createOverlay", "()V", "GetCreateOverlayHandler")]
 		public virtual unsafe void CreateOverlay ()
 		{
-			const string __id = "createOverlay.()V";
 			if (id_createOverlay == IntPtr.Zero)
 				id_createOverlay = JNIEnv.GetMethodID (class_ref, "createOverlay", "()V");
 			try {
@@ -346,7 +341,6 @@ namespace CyviRel.Views
 		[Register ("destroyOverlay", "()V", "GetDestroyOverlayHandler")]
 		public virtual unsafe void DestroyOverlay ()
 		{
-			const string __id = "destroyOverlay.()V";
 			if (id_destroyOverlay == IntPtr.Zero)
 				id_destroyOverlay = JNIEnv.GetMethodID (class_ref, "destroyOverlay", "()V");
 			try {
@@ -378,7 +372,6 @@ namespace CyviRel.Views
 		[Register ("indicateInvalidCardNum", "()V", "GetIndicateInvalidCardNumHandler")]
 		public virtual unsafe void IndicateInvalidCardNum ()
 		{
-			const string __id = "indicateInvalidCardNum.()V";
 			if (id_indicateInvalidCardNum == IntPtr.Zero)
 				id_indicateInvalidCardNum = JNIEnv.GetMethodID (class_ref, "indicateInvalidCardNum", "()V");
 			try {
@@ -410,7 +403,6 @@ namespace CyviRel.Views
 		[Register ("resetTextColor", "()V", "GetResetTextColorHandler")]
 		public virtual unsafe void ResetTextColor ()
 		{
-			const string __id = "resetTextColor.()V";
 			if (id_resetTextColor == IntPtr.Zero)
 				id_resetTextColor = JNIEnv.GetMethodID (class_ref, "resetTextColor", "()V");
 			try {
@@ -442,7 +434,6 @@ namespace CyviRel.Views
 		[Register ("setIsClickable", "(Z)V", "GetSetIsClickable_ZHandler")]
 		public virtual unsafe void SetIsClickable (bool p0)
 		{
-			const string __id = "setIsClickable.(Z)V";
 			if (id_setIsClickable_Z == IntPtr.Zero)
 				id_setIsClickable_Z = JNIEnv.GetMethodID (class_ref, "setIsClickable", "(Z)V");
 			try {

@@ -355,11 +355,11 @@ namespace CyviRel.Views
 				return JNIEnv.ToLocalJniHandle (__this.ExpirationEditText);
 			}
 
+			static IntPtr id_getExpirationEditText;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.cyvirel.views']/class[@name='FieldHolder']/method[@name='getExpirationEditText' and count(parameter)=0]"
 			/// <summary>
 			/// Returned as a wrapper for the Java field object.
 			/// </summary>
-			static IntPtr id_getExpirationEditText;
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.cyvirel.views']/class[@name='FieldHolder']/method[@name='getExpirationEditText' and count(parameter)=0]"
 			public virtual ExpirationEditText ExpirationEditText {
 				[Register ("getExpirationEditText", "()Lcom/cyvirel/views/ExpirationEditText;", "GetGetExpirationEditTextHandler")]
 				get {
