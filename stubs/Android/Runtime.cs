@@ -321,7 +321,7 @@ namespace Android.Runtime
 			case 'B': return (sbyte) v.J;
 			case 'C': return (char) v.J;
 			case 'S': return (short) v.J;
-			case 'I': return type != null && type.IsEnum ? Enum.ToObject (type, (int) v.J) : (object) (int) v.J;
+			case 'I': return type != null && type.IsEnum ? Enum.ToObject (type, (int) v.J) : (int) v.J;
 			case 'J': return v.J;
 			case 'F': return (float) v.D;
 			case 'D': return v.D;
@@ -361,8 +361,7 @@ namespace Android.Runtime
 				var sm = Find (t.GetMethods (All).Where (x => x.IsStatic), m.Name, codes.Count);
 				result = sm.Invoke (null, Convert (args, codes, sm.GetParameters (), 0));
 			} else if (JavaOf (self) is Java.Lang.Object peer) {
-				result = CallPeer (self, peer, m, codes, args);
-				return result;
+				return CallPeer (self, peer, m, codes, args);
 			} else {
 				var target = JavaOf (self);
 				var im = Find (target.GetType ().GetMethods (All).Where (x => !x.IsStatic), m.Name, codes.Count);
@@ -468,27 +467,27 @@ namespace Android.Runtime
 		}
 
 		// The Call*Method family: virtual, nonvirtual (same dispatch here: the object's own Java side) and static.
-		static T R<T> (object o) { return o == null ? default (T) : (T) System.Convert.ChangeType (o, typeof (T), CultureInfo.InvariantCulture); }
+		static T ResultAs<T> (object o) { return o == null ? default (T) : (T) System.Convert.ChangeType (o, typeof (T), CultureInfo.InvariantCulture); }
 
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod, Args (jmethod, parms)); }
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return HandleOf (Invoke (jobject, jmethod, parms)); }
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return CallObjectMethod (jobject, jmethod, Args (jmethod, parms)); }
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<bool> (Invoke (jobject, jmethod, parms)); }
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<int> (Invoke (jobject, jmethod, parms)); }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return R<float> (Invoke (jobject, jmethod, parms)); }
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return ResultAs<bool> (Invoke (jobject, jmethod, parms)); }
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return ResultAs<int> (Invoke (jobject, jmethod, parms)); }
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return ResultAs<float> (Invoke (jobject, jmethod, parms)); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jmethod, Args (jmethod, parms)); }
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return HandleOf (Invoke (jobject, jmethod, parms)); }
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<bool> (Invoke (jobject, jmethod, parms)); }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<float> (Invoke (jobject, jmethod, parms)); }
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultAs<bool> (Invoke (jobject, jmethod, parms)); }
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultAs<float> (Invoke (jobject, jmethod, parms)); }
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (IntPtr.Zero, jmethod, parms, jclass); }
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return HandleOf (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<bool> (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<int> (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return R<long> (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultAs<bool> (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultAs<int> (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ResultAs<long> (Invoke (IntPtr.Zero, jmethod, parms, jclass)); }
 
 		// Static fields of a replacement class.
 		static FieldInfo StaticField (IntPtr jclass, IntPtr jfieldID)

@@ -35,8 +35,8 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		public static global::Android.Graphics.Color ToAndroid(this Color color)
 		{
-			int C(double v) => (int)(Math.Max(0, Math.Min(1, v)) * 255);
-			return global::Android.Graphics.Color.Argb(C(color.A), C(color.R), C(color.G), C(color.B));
+			int Channel(double v) => (int)(Math.Max(0, Math.Min(1, v)) * 255);
+			return global::Android.Graphics.Color.Argb(Channel(color.A), Channel(color.R), Channel(color.G), Channel(color.B));
 		}
 	}
 
